@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace DroneAssist.CustomControls
+{
+	public class AutoFitLabel : Label
+	{
+		public AutoFitLabel()
+		{
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms.GoogleMaps;
+
+namespace DroneAssist.CustomControls
+{
+    public class CustomGoogleMap : Map
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace DroneAssist.Interfaces;
+
+public interface IFirebaseAnalyticsService
+{
+    void TrackEvent(string eventName);
+    void TrackEvent(string eventName, string parameters, object value);
+}

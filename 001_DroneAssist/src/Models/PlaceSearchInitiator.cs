@@ -1,0 +1,8 @@
+namespace DroneAssist.Models;
+
+public enum PlaceSearchInitiator 
+{
+    Weather,
+    Map,
+    AI
+}

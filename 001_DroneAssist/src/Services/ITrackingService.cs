@@ -1,0 +1,6 @@
+namespace DroneAssist.Services;
+
+public interface ITrackingService
+{
+    void RequestAppTracking();
+}

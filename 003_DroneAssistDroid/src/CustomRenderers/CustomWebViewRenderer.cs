@@ -1,0 +1,32 @@
+using Android.Content;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace DroneAssist.Droid.CustomRenderers
+{
+    public class CustomWebViewRenderer : WebViewRenderer
+    {
+        
+        public CustomWebViewRenderer(Context context): base(context)
+        {
+            
+        }
+        
+        protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+        {
+            base.OnElementChanged(e);
+            if (Control != null)
+            {
+                if ((int)Android.OS.Build.VERSION.SdkInt >= 19)
+                {
+                    Control.SetLayerType(Android.Views.LayerType.Hardware, null);
+                }
+                else
+                {
+                    Control.SetLayerType(Android.Views.LayerType.Software, null);
+                }
+            }
+        }
+        
+    }
+}

@@ -1,0 +1,31 @@
+using Android.OS;
+using DroneAssist.Interfaces;
+using Firebase.Analytics;
+using Xamarin.Essentials;
+
+namespace DroneAssist.Droid.Services;
+
+public class FirebaseAnalyticsServiceImplementation : IFirebaseAnalyticsService
+{
+
+    FirebaseAnalytics fa;
+
+    public FirebaseAnalyticsServiceImplementation()
+    {
+        fa = FirebaseAnalytics.GetInstance(Platform.AppContext);
+    }
+
+    public void TrackEvent(string eventName)
+    {
+        fa.LogEvent(eventName, null);
+    }
+
+    public void TrackEvent(string eventName, string parameter, object value)
+    {
+        var bundle = new Bundle();
+
+        bundle.PutString(parameter, value.ToString());
+
+        fa.LogEvent(eventName, bundle);
+    }
+}
