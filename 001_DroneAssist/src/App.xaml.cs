@@ -1,6 +1,6 @@
 using System;
 using DroneAssist.Common;
-using DroneAssist.Common.Enums;
+using static DroneAssist.Common.Enums;
 using DroneAssist.Helpers;
 using DroneAssist.Interfaces;
 using DroneAssist.Resources.Localization;

@@ -1,4 +1,4 @@
-using DroneAssist.Common.Enums;
+using static DroneAssist.Common.Enums;
 using DroneAssist.Helpers;
 using System.Collections.Generic;
 using System.Globalization;
@@ -49,7 +49,7 @@ namespace DroneAssist
             get
             {
                 // Any other unit value falls back to km/h.
-                if (PreferencesHelper.SpeedUnits == SpeedUnits.KilosInHour)
+                if (PreferencesHelper.SpeedUnits == SpeedUnits.KmInHours)
                 {
                     return Resources.Localization.LocalizeResource.KmPerHour;
                 }

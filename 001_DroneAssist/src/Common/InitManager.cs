@@ -1,5 +1,4 @@
 using DIPS.Xamarin.UI;
-using DroneAssist.Services.InAppBilling;
 using DroneAssist.Helpers;
 using DroneAssist.Themes;
 using DroneAssist.ViewModels;

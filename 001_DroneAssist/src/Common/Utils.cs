@@ -16,7 +16,7 @@ public static class Utils
             return 0;
         else
         {
-            if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.KilometersInHour)
+            if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.KmInHours)
                 return (double)windSpeed;
             else if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.MilesInHour)
                 return Math.Round((double)(windSpeed * 0.62137), 1);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DroneAssist.Common.Enums;
+using static DroneAssist.Common.Enums;
+using DistanceUnits = DroneAssist.Common.Enums.DistanceUnits;
 using DroneAssist.Models;
 using DroneAssist.Models.Place;
 using Newtonsoft.Json;

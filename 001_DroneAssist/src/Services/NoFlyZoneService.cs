@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using DroneAssist.Common.Interfaces;
 using DroneAssist.Models.DJI;
 using Newtonsoft.Json;
 

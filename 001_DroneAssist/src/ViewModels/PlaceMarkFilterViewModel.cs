@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Reflection;
 using DroneAssist.Common;
-using DroneAssist.Configs;
 using DroneAssist.Helpers;
 using DroneAssist.Models;
 using DroneAssist.Resources.Localization;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DroneAssist.Common.Enums;
+using static DroneAssist.Common.Enums;
 using DroneAssist.Helpers;
 using DroneAssist.Models;
 using DroneAssist.Models.Place;

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using DroneAssist.Common;
-using DroneAssist.Common.Enums;
+using static DroneAssist.Common.Enums;
 using DroneAssist.Resources.Localization;
 
 using Xamarin.Forms;

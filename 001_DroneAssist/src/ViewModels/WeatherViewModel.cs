@@ -1,6 +1,7 @@
 using DroneAssist.Common;
-using DroneAssist.Common.Enums;
-using DroneAssist.Consts;
+using static DroneAssist.Common.Enums;
+using DistanceUnits = DroneAssist.Common.Enums.DistanceUnits;
+using static DroneAssist.Consts;
 using DroneAssist.Helpers;
 using DroneAssist.Models;
 using DroneAssist.Models.Place;
@@ -8,7 +9,6 @@ using DroneAssist.Models.Weather;
 using DroneAssist.Resources.Localization;
 using DroneAssist.Services;
 using DroneAssist.Views;
-using DroneAssist.Views.Tabs.Weather;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -16,7 +16,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static Consts.AnalyticsService;
 using Command = Xamarin.Forms.Command;
 using Location = Xamarin.Essentials.Location;
 using TempUnits = DroneAssist.Common.Enums.TempUnits;
@@ -33,7 +32,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.DistanceUnits == DistanceUnits.Kilometr)
+				if (PreferencesHelper.DistanceUnits == DistanceUnits.Km)
 					return LocalizeResource.KilometrSettings;
 				else
 					return LocalizeResource.MilesSettings;
@@ -44,7 +43,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.SpeedUnits == SpeedUnits.KilometersInHour)
+				if (PreferencesHelper.SpeedUnits == SpeedUnits.KmInHours)
 					return Weather.WindKph;
 				else if (PreferencesHelper.SpeedUnits == SpeedUnits.MilesInHour)
 					return Weather.WindMileph;
@@ -58,7 +57,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.DistanceUnits == DistanceUnits.Kilometr)
+				if (PreferencesHelper.DistanceUnits == DistanceUnits.Km)
 					return Weather.Visibilty;
 				else
 					return Math.Round(Weather.Visibilty * 0.62137, 1);
@@ -68,7 +67,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.SpeedUnits == SpeedUnits.KilometersInHour)
+				if (PreferencesHelper.SpeedUnits == SpeedUnits.KmInHours)
 					return Weather.GustKph;
 				else if (PreferencesHelper.SpeedUnits == SpeedUnits.MilesInHour)
 					return Weather.GustMileph;
@@ -82,7 +81,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.TempUnits == TempUnits.Celсius)
+				if (PreferencesHelper.TempUnits == TempUnits.Celsius)
 					return Weather.TemperatureC;
 				else if (PreferencesHelper.TempUnits == TempUnits.Fahrengeit)
 					return Weather.TemperatureF;
@@ -94,7 +93,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.TempUnits == TempUnits.Celсius)
+				if (PreferencesHelper.TempUnits == TempUnits.Celsius)
 					return LocalizeResource.Celsius;
 				else if (PreferencesHelper.TempUnits == TempUnits.Fahrengeit)
 					return LocalizeResource.Fahrengeit;
@@ -106,7 +105,7 @@ namespace DroneAssist.ViewModels
 		{
 			get
 			{
-				if (PreferencesHelper.TempUnits == TempUnits.Celсius)
+				if (PreferencesHelper.TempUnits == TempUnits.Celsius)
 					return Weather.FeelsLikeC;
 				else if (PreferencesHelper.TempUnits == TempUnits.Fahrengeit)
 					return Weather.FeelsLikeF;

@@ -1,5 +1,5 @@
 using DroneAssist.Common;
-using DroneAssist.Consts;
+using static DroneAssist.Consts;
 using DroneAssist.Resources.Localization;
 using System;
 using System.Collections.Generic;

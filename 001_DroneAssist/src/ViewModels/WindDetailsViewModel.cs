@@ -1,4 +1,5 @@
 using DroneAssist.Common;
+using static DroneAssist.Common.Enums;
 using DroneAssist.Helpers;
 using DroneAssist.Models.Weather;
 using DroneAssist.Services;
@@ -252,7 +253,7 @@ namespace DroneAssist.ViewModels
             if (IsSubscriptionActive)
                 _originalWindStateList = windState.Where(w => w.DateTime > oneHourAgo).ToList();
             else
-                _originalWindStateList = windState.Where(w => w.DateTime <= oneHourAgo).ToList();
+                _originalWindStateList = windState.Where(w => w.DateTime > oneHourAgo).ToList();
 
             // Dates keep their order of first appearance, and at most five are kept.
             WeatherDates = _originalWindStateList.Select(w => w.Date).Distinct().Take(DayForShowOnaPage).ToList();

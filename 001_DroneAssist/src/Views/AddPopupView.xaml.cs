@@ -1,5 +1,4 @@
 using System;
-using DIPS.Xamarin.UI.Events;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

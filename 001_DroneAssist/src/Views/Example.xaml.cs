@@ -7,6 +7,8 @@ namespace DroneAssist.Views
 	{
 		private sealed partial class v
 		{
+			internal MapPage root;
+
 			internal object LoadDataTemplate()
 			{
 				var container = new StackLayout();

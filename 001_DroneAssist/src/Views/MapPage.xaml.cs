@@ -18,6 +18,7 @@ namespace DroneAssist.Views
         public MapPage()
         {
             InitializeComponent();
+            ModalLayout.SheetContentTemplate = new DataTemplate(new v { root = this }.LoadDataTemplate);
 
             vm = new MapViewModel(WeatherMap);
             vm.OnOpenAreaInfo += OnOpenAreaInfo;

@@ -5,6 +5,7 @@ using DroneAssist.ViewModels;
 
 namespace DroneAssist.Views;
 
+[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class RemoveAdsPage : ContentPage
 {
 }

@@ -11,6 +11,7 @@ namespace DroneAssist.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WelcomePage : ContentPage
     {
+#if WELCOME_PAGE_OTHER_VERSION // another version of this page (IInAppProductsService, Shell, CloseApp): not built
         public WelcomePage()
         {
             InitializeComponent();
@@ -95,6 +96,7 @@ namespace DroneAssist.Views
                 WelcomeCarousel.Position = DataContext.Position;
             }
         }
+#endif
 
         private View CreateWelcomeItemView()
         {

@@ -14,6 +14,7 @@ namespace DroneAssist.Views
         public WelcomePage()
         {
             this.InitializeComponent();
+            WelcomeCarousel.ItemTemplate = new DataTemplate(CreateWelcomeItemView);
             this.vm = new WelcomeViewModel();
             this.BindingContext = this.vm;
         }

@@ -1,9 +1,8 @@
 using System;
 using DroneAssist.Models.Weather;
-using DroneAssist.Repositories;
 using DroneAssist.Resources.Localization;
 using DroneAssist.Services;
-using DroneAssist.Services.Core;
+using DroneAssist.ViewModels;
 using Plugin.Segmented.Control;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
@@ -14,6 +13,46 @@ namespace DroneAssist.Views
 {
     public partial class WindDetailsPage : ContentPage
     {
+        private WindDetailsViewModel vm;
+        private CollectionView WindList;
+
+        public WindDetailsPage()
+        {
+            InitializeComponent();
+            vm = new WindDetailsViewModel();
+            BindingContext = vm;
+        }
+
+        internal void LoadData()
+        {
+            vm.Load();
+        }
+
+        private async void OnBuyClicked(object sender, EventArgs e)
+        {
+            await Navigation.PushModalAsync(new RemoveAdsPage());
+        }
+
+        private void OnRefresh(object sender, EventArgs e)
+        {
+            vm.Load();
+        }
+
+        private async void OnOpenSettings(object sender, EventArgs e)
+        {
+            await Navigation.PushAsync(new SettingsPage());
+        }
+
+        private sealed class WindItemTemplate
+        {
+            internal WindDetailsPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return root.CreateWindStateItem();
+            }
+        }
+
         private void InitializeComponent()
         {
             var resources = new ResourceDictionary();

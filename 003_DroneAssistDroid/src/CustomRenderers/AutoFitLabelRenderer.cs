@@ -3,8 +3,12 @@ using Android.OS;
 using Android.Util;
 using Android.Widget;
 using AndroidX.Core.Widget;
+using DroneAssist.CustomControls;
+using DroneAssist.Droid.CustomRenderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: ExportRenderer(typeof(AutoFitLabel), typeof(AutoFitLabelRenderer))]
 
 namespace DroneAssist.Droid.CustomRenderers
 {

@@ -1,6 +1,9 @@
 using Android.Content;
+using DroneAssist.Droid.CustomRenderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: ExportRenderer(typeof(WebView), typeof(CustomWebViewRenderer))]
 
 namespace DroneAssist.Droid.CustomRenderers
 {

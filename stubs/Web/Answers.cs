@@ -1,0 +1,465 @@
+// Stands in for the servers behind the proxy: the weatherapi.com forecast, the open-meteo hourly wind,
+// the app's own server (dronedata.example, also places.example and the old 203.0.113.10:22222: space
+// weather and no-fly places), the DJI geo areas, the NOAA Kp 3-day text forecast, the Google place
+// autocomplete and the Nominatim search. Each answer is computed from the request and the small data
+// files in data/ (places.json, nfz.json, dji.json, space.json).
+using System;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Web;
+
+namespace Web
+{
+    public static class Answers
+    {
+        const double NoDataKm = 300;
+        static readonly string DataFolder = Path.Combine(AppContext.BaseDirectory, "data");
+        static readonly JsonArray Places = Load("places.json").AsArray();
+        static readonly JsonArray NoFlyPlaces = Load("nfz.json").AsArray();
+        static readonly JsonArray DjiAreas = Load("dji.json").AsArray();
+        static readonly JsonNode Space = Load("space.json");
+        static readonly string[] PlaceTypeNames = { "Common", "Airport", "Helipad", "RestrictedZone", "Jammer", "ServiceCenter" };
+        static readonly string[] CompassPoints = "N NNE NE ENE E ESE SE SSE S SSW SW WSW W WNW NW NNW".Split(' ');
+        static readonly JsonSerializerOptions Options = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+        static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
+
+        static JsonNode Load(string file) => JsonNode.Parse(File.ReadAllText(Path.Combine(DataFolder, file)));
+
+        public static (int, string, string) Answer(string method, Uri uri, string body)
+        {
+            NameValueCollection query = HttpUtility.ParseQueryString(uri.Query);
+            string path = uri.AbsolutePath.ToLowerInvariant();
+            bool ownServer = uri.Host is "dronedata.example" or "places.example" or "203.0.113.10";
+            try
+            {
+                switch (uri.Host)
+                {
+                    case "api.weatherapi.com" when path == "/v1/forecast.json":
+                        return Forecast(query);
+                    case "api.open-meteo.com" when path == "/v1/forecast":
+                        return Wind(query);
+                    case "www-api.dji.com" when path.EndsWith("/api/geo/areas"):
+                        return Json(DjiGeoAreas(Number(query["lat"]), Number(query["lng"]), Number(query["search_radius"])));
+                    case "services.swpc.noaa.gov" when path == "/text/3-day-geomag-forecast.txt":
+                        return (200, "text/plain", KpText());
+                    case "maps.googleapis.com" when path == "/maps/api/place/autocomplete/json":
+                        return Json(Autocomplete(query["input"]));
+                    case "nominatim.openstreetmap.org" when path == "/search":
+                        return Json(Search(query["q"], int.Parse(query["limit"] ?? "10")));
+                }
+                if (ownServer && method == "POST" && path == "/api/spaceweather")
+                    return Json(SpaceWeather(Number(query["latitude"]), Number(query["longitude"]), Number(query["altitude"]), Number(query["elevationRadius"])));
+                if (ownServer && method == "GET" && path is "/api/nfz" or "/api/places")
+                    return Json(new JsonArray(NoFlyPlaces.Select(PlaceJson).ToArray()));
+                if (ownServer && method == "POST" && path is "/api/nfz/getnearplaces" or "/api/places/getnearplaces")
+                {
+                    JsonNode request = JsonNode.Parse(body);
+                    double lat = D(request["lat"]), lon = D(request["lon"]), miles = D(request["distance"] ?? request["distanceInMiles"]);
+                    return Json(new JsonArray(NoFlyPlaces.Select(PlaceJson).Where(p => Km(lat, lon, D(p["lat"]), D(p["lon"])) * 0.621371 <= miles).ToArray()));
+                }
+                return (404, "text/plain", "Not Found");
+            }
+            catch (Exception e)
+            {
+                return (400, "text/plain", "Bad Request: " + e.Message);
+            }
+        }
+
+        static (int, string, string) Json(JsonNode node, int status = 200) => (status, "application/json; charset=utf-8", node.ToJsonString(Options));
+
+        static double D(JsonNode node) => node.GetValue<double>();
+
+        static double Number(string text) => double.Parse(text, NumberStyles.Float, Invariant);
+
+        static double Rad(double degrees) => degrees * Math.PI / 180;
+
+        static double Mod(double value, double by) => (value % by + by) % by;
+
+        static double Km(double lat1, double lon1, double lat2, double lon2)
+        {
+            double a = Math.Pow(Math.Sin(Rad(lat2 - lat1) / 2), 2) + Math.Cos(Rad(lat1)) * Math.Cos(Rad(lat2)) * Math.Pow(Math.Sin(Rad(lon2 - lon1) / 2), 2);
+            return 12742 * Math.Asin(Math.Sqrt(a));
+        }
+
+        static JsonNode Nearest(double lat, double lon) => Places.MinBy(p => Km(lat, lon, D(p["lat"]), D(p["lon"])));
+
+        static string PlaceName(JsonNode place) => $"{place["name"]}, {place["region"]}, {place["country"]}";
+
+        static JsonNode[] Matching(string text) => string.IsNullOrWhiteSpace(text)
+            ? new JsonNode[0]
+            : Places.Where(p => text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).All(word => PlaceName(p).Contains(word, StringComparison.OrdinalIgnoreCase))).ToArray();
+
+        // weatherapi.com forecast.json: q is "lat,lon" (the nearest place within NoDataKm) or a name.
+        static (int, string, string) Forecast(NameValueCollection query)
+        {
+            string q = query["q"] ?? "";
+            string[] latLon = q.Split(',');
+            JsonNode place = Matching(q).FirstOrDefault();
+            if (latLon.Length == 2 && double.TryParse(latLon[0], NumberStyles.Float, Invariant, out double lat) && double.TryParse(latLon[1], NumberStyles.Float, Invariant, out double lon))
+            {
+                place = Nearest(lat, lon);
+                if (Km(lat, lon, D(place["lat"]), D(place["lon"])) > NoDataKm)
+                    place = null;
+            }
+            if (place == null)
+                return Json(new JsonObject { ["error"] = new JsonObject { ["code"] = 1006, ["message"] = "No matching location found." } }, 400);
+
+            int days = Math.Clamp(int.TryParse(query["days"], out int n) ? n : 1, 1, 14);
+            DateTime now = DateTime.Now;
+            DateTime placeTime = DateTime.UtcNow.AddHours(D(place["utcOffset"]));
+            JsonObject current = Weather(place, now);
+            current.Insert(0, "last_updated_epoch", new DateTimeOffset(now).ToUnixTimeSeconds());
+            current.Insert(1, "last_updated", placeTime.ToString("yyyy-MM-dd HH:mm", Invariant));
+
+            var forecastDays = new JsonArray();
+            for (int day = 0; day < days; day++)
+            {
+                DateTime date = DateTime.Today.AddDays(day);
+                JsonObject[] hours = Enumerable.Range(0, 24).Select(hour => Hour(place, date.AddHours(hour))).ToArray();
+                (double sunrise, double dayLength) = Sun(place, date);
+                forecastDays.Add(new JsonObject
+                {
+                    ["date"] = date.ToString("yyyy-MM-dd", Invariant),
+                    ["date_epoch"] = new DateTimeOffset(date).ToUnixTimeSeconds(),
+                    ["day"] = new JsonObject
+                    {
+                        ["maxtemp_c"] = hours.Max(h => (double)h["temp_c"]),
+                        ["maxtemp_f"] = hours.Max(h => (double)h["temp_f"]),
+                        ["mintemp_c"] = hours.Min(h => (double)h["temp_c"]),
+                        ["mintemp_f"] = hours.Min(h => (double)h["temp_f"]),
+                        ["avgtemp_c"] = Math.Round(hours.Average(h => (double)h["temp_c"]), 1),
+                        ["avgtemp_f"] = Math.Round(hours.Average(h => (double)h["temp_f"]), 1),
+                        ["maxwind_mph"] = hours.Max(h => (double)h["wind_mph"]),
+                        ["maxwind_kph"] = hours.Max(h => (double)h["wind_kph"]),
+                        ["totalprecip_mm"] = Math.Round(hours.Sum(h => (double)h["precip_mm"]), 1),
+                        ["totalprecip_in"] = Math.Round(hours.Sum(h => (double)h["precip_in"]), 2),
+                        ["avgvis_km"] = Math.Round(hours.Average(h => (double)h["vis_km"]), 1),
+                        ["avghumidity"] = (int)hours.Average(h => (int)h["humidity"]),
+                        ["daily_will_it_rain"] = hours.Max(h => (int)h["will_it_rain"]),
+                        ["daily_chance_of_rain"] = hours.Max(h => (int)h["chance_of_rain"]),
+                        ["condition"] = hours[12]["condition"].DeepClone(),
+                        ["uv"] = hours.Max(h => (double)h["uv"])
+                    },
+                    ["astro"] = new JsonObject
+                    {
+                        ["sunrise"] = Clock(sunrise + D(place["utcOffset"])),
+                        ["sunset"] = Clock(sunrise + dayLength + D(place["utcOffset"]))
+                    },
+                    ["hour"] = new JsonArray(hours)
+                });
+            }
+
+            var alerts = place["alerts"].AsArray().Select(alert =>
+            {
+                JsonNode copy = alert.DeepClone();
+                copy["msgtype"] = "Alert";
+                copy["effective"] = DateTime.UtcNow.Date.ToString("yyyy-MM-ddTHH:mm:ss+00:00", Invariant);
+                copy["expires"] = DateTime.UtcNow.Date.AddDays(1).ToString("yyyy-MM-ddTHH:mm:ss+00:00", Invariant);
+                return copy;
+            });
+
+            return Json(new JsonObject
+            {
+                ["location"] = new JsonObject
+                {
+                    ["name"] = (string)place["name"],
+                    ["region"] = (string)place["region"],
+                    ["country"] = (string)place["country"],
+                    ["lat"] = D(place["lat"]),
+                    ["lon"] = D(place["lon"]),
+                    ["tz_id"] = (string)place["tz"],
+                    ["localtime_epoch"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                    ["localtime"] = placeTime.ToString("yyyy-MM-dd H:mm", Invariant)
+                },
+                ["current"] = current,
+                ["forecast"] = new JsonObject { ["forecastday"] = forecastDays },
+                ["alerts"] = new JsonObject { ["alert"] = new JsonArray(alerts.ToArray()) }
+            });
+        }
+
+        static JsonObject Hour(JsonNode place, DateTime time)
+        {
+            JsonObject hour = Weather(place, time);
+            hour.Insert(0, "time_epoch", new DateTimeOffset(time).ToUnixTimeSeconds());
+            hour.Insert(1, "time", time.ToString("yyyy-MM-dd HH:mm", Invariant));
+            bool rain = (double)hour["precip_mm"] > 0;
+            hour["will_it_rain"] = rain ? 1 : 0;
+            hour["chance_of_rain"] = rain ? 80 : (int)hour["cloud"] / 4;
+            return hour;
+        }
+
+        // The weather of a place at a time (this machine's clock): the place's base values varied by its
+        // solar hour (warmest at 15:00) and by the day from today.
+        static JsonObject Weather(JsonNode place, DateTime time)
+        {
+            double utcHour = time.ToUniversalTime().TimeOfDay.TotalHours;
+            int day = (time.Date - DateTime.Today).Days;
+            (double sunrise, double dayLength) = Sun(place, time);
+            double sinceSunrise = Mod(utcHour - sunrise, 24);
+            bool isDay = sinceSunrise < dayLength;
+            double solarHour = Mod(utcHour + D(place["lon"]) / 15, 24);
+            double warmth = Math.Sin(2 * Math.PI * (solarHour - 9) / 24);
+            double temp = Math.Round(D(place["temp"]) + 4 * warmth + 2 * Math.Sin(day * 1.3), 1);
+            double wind = Math.Round(Math.Max(0, D(place["wind"]) * (1 + 0.3 * warmth) + 3 * Math.Sin(day * 1.7)), 1);
+            int degree = (int)Mod(D(place["windDegree"]) + 15 * day + solarHour, 360);
+            int cloud = (int)Math.Clamp(D(place["cloud"]) + 20 * Math.Sin(solarHour * Math.PI / 12 + day), 0, 100);
+            int humidity = (int)Math.Clamp(D(place["humidity"]) - 10 * warmth, 0, 100);
+            double precip = cloud > 60 ? D(place["precip"]) : 0;
+            double visibility = cloud > 80 ? D(place["vis"]) * 0.6 : D(place["vis"]);
+            double pressure = Math.Round(D(place["pressure"]) - 3 * Math.Sin(day * 1.3));
+            double feelsLike = Math.Round(temp - wind / 10, 1);
+            double gust = Math.Round(wind * 1.5, 1);
+            (string text, int code, int icon) = precip > 0 ? ("Light rain", 1183, 296)
+                : cloud < 20 ? (isDay ? "Sunny" : "Clear", 1000, 113)
+                : cloud < 50 ? ("Partly cloudy", 1003, 116)
+                : cloud < 85 ? ("Cloudy", 1006, 119)
+                : ("Overcast", 1009, 122);
+            return new JsonObject
+            {
+                ["temp_c"] = temp,
+                ["temp_f"] = Math.Round(temp * 9 / 5 + 32, 1),
+                ["is_day"] = isDay ? 1 : 0,
+                ["condition"] = new JsonObject { ["text"] = text, ["icon"] = $"//cdn.weatherapi.com/weather/64x64/{(isDay ? "day" : "night")}/{icon}.png", ["code"] = code },
+                ["wind_mph"] = Math.Round(wind / 1.609344, 1),
+                ["wind_kph"] = wind,
+                ["wind_degree"] = degree,
+                ["wind_dir"] = CompassPoints[(int)Math.Round(degree / 22.5) % 16],
+                ["pressure_mb"] = pressure,
+                ["pressure_in"] = Math.Round(pressure * 0.02953, 2),
+                ["precip_mm"] = precip,
+                ["precip_in"] = Math.Round(precip / 25.4, 2),
+                ["humidity"] = humidity,
+                ["cloud"] = cloud,
+                ["feelslike_c"] = feelsLike,
+                ["feelslike_f"] = Math.Round(feelsLike * 9 / 5 + 32, 1),
+                ["vis_km"] = visibility,
+                ["vis_miles"] = Math.Round(visibility / 1.609344),
+                ["uv"] = isDay ? Math.Round(D(place["uv"]) * Math.Sin(Math.PI * sinceSunrise / dayLength)) : 0,
+                ["gust_mph"] = Math.Round(gust / 1.609344, 1),
+                ["gust_kph"] = gust
+            };
+        }
+
+        // Sunrise (UTC hours) and day length (hours) at the place on that date.
+        static (double sunrise, double dayLength) Sun(JsonNode place, DateTime date)
+        {
+            double declination = -23.44 * Math.Cos(2 * Math.PI * (date.DayOfYear + 10) / 365);
+            double halfDay = Math.Acos(Math.Clamp(-Math.Tan(Rad(D(place["lat"]))) * Math.Tan(Rad(declination)), -1, 1)) * 180 / Math.PI / 15;
+            return (12 - D(place["lon"]) / 15 - halfDay, 2 * halfDay);
+        }
+
+        static string Clock(double hours) => DateTime.Today.AddMinutes((int)(Mod(hours, 24) * 60)).ToString("hh:mm tt", Invariant);
+
+        // open-meteo forecast: 7 days of hours from today's midnight (this machine's clock), unix time,
+        // with the hourly variables asked for, of the nearest place.
+        static (int, string, string) Wind(NameValueCollection query)
+        {
+            double lat = Number(query["latitude"]), lon = Number(query["longitude"]);
+            JsonNode place = Nearest(lat, lon);
+            string[] fields = (query["hourly"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries);
+            string unknown = fields.FirstOrDefault(f => Unit(f) == null);
+            if (unknown != null)
+                return Json(new JsonObject { ["error"] = true, ["reason"] = $"Cannot initialize ForecastVariable from invalid String value {unknown}." }, 400);
+
+            JsonObject[] hours = Enumerable.Range(0, 7 * 24).Select(hour => Weather(place, DateTime.Today.AddHours(hour))).ToArray();
+            var units = new JsonObject { ["time"] = "unixtime" };
+            var hourly = new JsonObject { ["time"] = new JsonArray(Enumerable.Range(0, 7 * 24).Select(hour => (JsonNode)new DateTimeOffset(DateTime.Today.AddHours(hour)).ToUnixTimeSeconds()).ToArray()) };
+            foreach (string field in fields)
+            {
+                units[field] = Unit(field);
+                hourly[field] = new JsonArray(hours.Select(weather => (JsonNode)Math.Round(Hourly(field, weather), 1)).ToArray());
+            }
+            return Json(new JsonObject
+            {
+                ["latitude"] = lat,
+                ["longitude"] = lon,
+                ["generationtime_ms"] = 0.1,
+                ["utc_offset_seconds"] = 0,
+                ["timezone"] = "GMT",
+                ["timezone_abbreviation"] = "GMT",
+                ["elevation"] = 0.0,
+                ["hourly_units"] = units,
+                ["hourly"] = hourly
+            });
+        }
+
+        static string Unit(string field) => field switch
+        {
+            "temperature_2m" => "°C",
+            "freezinglevel_height" => "m",
+            "cloudcover" => "%",
+            "windgusts_10m" => "km/h",
+            _ when field.StartsWith("windspeed_") && field.EndsWith("m") => "km/h",
+            _ when field.StartsWith("winddirection_") && field.EndsWith("m") => "°",
+            _ => null
+        };
+
+        // Wind grows with height (power law) and veers a degree per 10 m.
+        static double Hourly(string field, JsonObject weather)
+        {
+            double height = field.StartsWith("wind") && !field.StartsWith("windgusts") ? Number(field.Substring(field.IndexOf('_') + 1).TrimEnd('m')) : 10;
+            return field switch
+            {
+                "temperature_2m" => (double)weather["temp_c"],
+                "freezinglevel_height" => Math.Max(0, (double)weather["temp_c"] * 154),
+                "cloudcover" => (int)weather["cloud"],
+                "windgusts_10m" => (double)weather["gust_kph"],
+                _ when field.StartsWith("windspeed_") => (double)weather["wind_kph"] * Math.Pow(height / 10, 0.14),
+                _ => Mod((int)weather["wind_degree"] + (height - 10) / 10, 360)
+            };
+        }
+
+        // The app's own server: satellites of each system above the elevation mask, and Kp per day and hour.
+        static JsonObject SpaceWeather(double lat, double lon, double altitude, double elevationMask)
+        {
+            var visible = Space["satellites"].AsArray().Where(s => Elevation(lat, lon, altitude, s) >= elevationMask).Select(s => (string)s["system"]).ToList();
+            return new JsonObject
+            {
+                ["gpsCount"] = visible.Count(s => s == "GPS"),
+                ["glonasCount"] = visible.Count(s => s == "GLONASS"),
+                ["galileoCount"] = visible.Count(s => s == "Galileo"),
+                ["beidouCount"] = visible.Count(s => s == "BeiDou"),
+                ["kpIndex"] = new JsonArray(Enumerable.Range(0, 3).Select(day => (JsonNode)new JsonArray(Enumerable.Range(0, 24).Select(hour => (JsonNode)new JsonObject
+                {
+                    ["dateTime"] = DateTime.Today.AddDays(day).AddHours(hour).ToString("s", Invariant),
+                    ["kpIndex"] = D(Space["kp"][day][hour / 3])
+                }).ToArray())).ToArray())
+            };
+        }
+
+        // Elevation angle (degrees) of a satellite seen from the ground point, from the central angle.
+        static double Elevation(double lat, double lon, double altitudeMeters, JsonNode satellite)
+        {
+            double observer = 6371 + altitudeMeters / 1000, orbit = 6371 + D(satellite["altitudeKm"]);
+            double satelliteLat = Rad(D(satellite["lat"]));
+            double cos = Math.Sin(Rad(lat)) * Math.Sin(satelliteLat) + Math.Cos(Rad(lat)) * Math.Cos(satelliteLat) * Math.Cos(Rad(D(satellite["lon"]) - lon));
+            return Math.Atan2(cos - observer / orbit, Math.Sin(Math.Acos(Math.Clamp(cos, -1, 1)))) * 180 / Math.PI;
+        }
+
+        // NOAA 3-day geomagnetic forecast text: today and the next two days, 8 rows of 3 hours.
+        static string KpText()
+        {
+            DateTime today = DateTime.Today;
+            var text = new StringBuilder();
+            text.Append(":Product: 3-Day Geomagnetic Forecast\n");
+            text.Append($":Issued: {DateTime.UtcNow.ToString("yyyy MMM dd HHmm", Invariant)} UTC\n\n");
+            text.Append($"NOAA Kp index forecast {today.ToString("dd MMM", Invariant)} - {today.AddDays(2).ToString("dd MMM", Invariant)}\n");
+            text.Append("           " + string.Concat(Enumerable.Range(0, 3).Select(day => today.AddDays(day).ToString("MMM dd", Invariant).PadLeft(10))) + "\n");
+            for (int row = 0; row < 8; row++)
+                text.Append($"{row * 3:00}-{row * 3 + 3:00}UT  " + string.Concat(Enumerable.Range(0, 3).Select(day => D(Space["kp"][day][row]).ToString("0.00", Invariant).PadLeft(10))) + "\n");
+            return text.Append('\n').ToString();
+        }
+
+        // The no-fly place as the app's own server gives it; a restricted zone as a Google-encoded polyline.
+        static JsonNode PlaceJson(JsonNode place)
+        {
+            JsonArray points = place["points"]?.AsArray();
+            int type = (int)place["placeType"];
+            return new JsonObject
+            {
+                ["id"] = (int)place["id"],
+                ["name"] = (string)place["name"],
+                ["subtitle"] = (string)place["subtitle"],
+                ["lat"] = points == null ? D(place["lat"]) : D(points[0][0]),
+                ["lon"] = points == null ? D(place["lon"]) : D(points[0][1]),
+                ["polyline"] = points == null ? null : Encode(points),
+                ["placeType"] = new JsonObject { ["id"] = type, ["name"] = PlaceTypeNames[type] }
+            };
+        }
+
+        static string Encode(JsonArray points)
+        {
+            var text = new StringBuilder();
+            long lastLat = 0, lastLon = 0;
+            foreach (JsonNode point in points)
+            {
+                long lat = (long)Math.Round(D(point[0]) * 1e5), lon = (long)Math.Round(D(point[1]) * 1e5);
+                EncodeValue(lat - lastLat, text);
+                EncodeValue(lon - lastLon, text);
+                (lastLat, lastLon) = (lat, lon);
+            }
+            return text.ToString();
+        }
+
+        static void EncodeValue(long value, StringBuilder text)
+        {
+            value = value < 0 ? ~(value << 1) : value << 1;
+            for (; value >= 0x20; value >>= 5)
+                text.Append((char)((0x20 | (value & 0x1f)) + 63));
+            text.Append((char)(value + 63));
+        }
+
+        // DJI geo areas within search_radius (meters) of the point: a circle is a sub area with a radius and
+        // no polygon; a polygon's points are [lng, lat].
+        static JsonObject DjiGeoAreas(double lat, double lng, double radius)
+        {
+            var areas = DjiAreas.Where(a => Km(lat, lng, D(a["lat"]), D(a["lng"])) * 1000 <= radius).Select(area =>
+            {
+                JsonNode polygon = area["polygon"];
+                var subArea = new JsonObject
+                {
+                    ["color"] = (string)area["color"],
+                    ["height"] = (int)area["height"],
+                    ["level"] = (int)area["level"],
+                    ["lat"] = D(area["lat"]),
+                    ["lng"] = D(area["lng"]),
+                    ["radius"] = polygon == null ? (int)area["radius"] : 0,
+                    ["shape"] = polygon == null ? 0 : 1,
+                    ["polygon_points"] = polygon == null ? null : new JsonArray(polygon.DeepClone())
+                };
+                return (JsonNode)new JsonObject
+                {
+                    ["area_id"] = (int)area["id"],
+                    ["name"] = (string)area["name"],
+                    ["type"] = (int)area["type"],
+                    ["shape"] = polygon == null ? 0 : 1,
+                    ["lat"] = D(area["lat"]),
+                    ["lng"] = D(area["lng"]),
+                    ["radius"] = polygon == null ? (int)area["radius"] : 0,
+                    ["level"] = (int)area["level"],
+                    ["color"] = (string)area["color"],
+                    ["city"] = (string)area["city"],
+                    ["country"] = (string)area["country"],
+                    ["address"] = (string)area["address"] ?? "",
+                    ["description"] = (string)area["description"] ?? "",
+                    ["url"] = (string)area["url"] ?? "",
+                    ["phone"] = (string)area["phone"] ?? "",
+                    ["faa_id"] = (string)area["faa_id"] ?? "",
+                    ["iata"] = (string)area["iata"] ?? "",
+                    ["height"] = (int)area["height"],
+                    ["sub_areas"] = new JsonArray(subArea)
+                };
+            });
+            return new JsonObject { ["status"] = 0, ["extra"] = new JsonObject(), ["areas"] = new JsonArray(areas.ToArray()) };
+        }
+
+        static JsonObject Autocomplete(string input)
+        {
+            JsonNode[] places = Matching(input);
+            return new JsonObject
+            {
+                ["status"] = places.Length > 0 ? "OK" : "ZERO_RESULTS",
+                ["predictions"] = new JsonArray(places.Select(p => (JsonNode)new JsonObject
+                {
+                    ["description"] = $"{p["name"]}, {p["country"]}",
+                    ["place_id"] = "standin-" + Places.IndexOf(p)
+                }).ToArray())
+            };
+        }
+
+        static JsonArray Search(string q, int limit) => new JsonArray(Matching(q).Take(limit).Select(p => (JsonNode)new JsonObject
+        {
+            ["place_id"] = 100000 + Places.IndexOf(p),
+            ["lat"] = D(p["lat"]).ToString(Invariant),
+            ["lon"] = D(p["lon"]).ToString(Invariant),
+            ["name"] = (string)p["name"],
+            ["display_name"] = PlaceName(p)
+        }).ToArray());
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Loader;
+using Xunit;
+
+// Sessions set process-wide environment variables (DEVICE_DATA): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DroneAssist.Tests
+{
+    /// <summary>
+    /// Starts the app as stubs/start does (the launcher's Boot), each session in its own load context so
+    /// its statics are fresh; only Plugin.InAppBilling is shared with the tests (CrossInAppBilling.Current).
+    /// The returned function runs one text-screen command and returns what the screen printed.
+    /// </summary>
+    public static class AppSession
+    {
+        public static string NewDeviceData() => Directory.CreateTempSubdirectory("droneassist-device-").FullName;
+
+        public static Func<string, string> Start(string deviceData = null)
+        {
+            Environment.SetEnvironmentVariable("DEVICE_DATA", deviceData ?? NewDeviceData());
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
+            var launcher = new SessionContext().LoadFromAssemblyName(new AssemblyName("Launcher"));
+            return (Func<string, string>)launcher.GetType("Launcher.Program").GetMethod("Boot").Invoke(null, null);
+        }
+
+        sealed class SessionContext : AssemblyLoadContext
+        {
+            protected override Assembly Load(AssemblyName name)
+            {
+                string path = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+                return name.Name == "Plugin.InAppBilling" || !File.Exists(path) ? null : LoadFromAssemblyPath(path);
+            }
+        }
+    }
+}
