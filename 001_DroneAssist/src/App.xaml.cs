@@ -11,6 +11,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Plugin.StoreReview;
 
+[assembly: XamlCompilation(XamlCompilationOptions.Compile)]
+
 namespace DroneAssist
 {
     public partial class App : Application

@@ -12,6 +12,10 @@ namespace Xamarin.Essentials
 {
     public class Location
     {
+        public Location()
+        {
+        }
+
         public Location(double latitude, double longitude)
         {
             Latitude = latitude;

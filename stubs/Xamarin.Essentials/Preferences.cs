@@ -44,7 +44,7 @@ namespace Xamarin.Essentials
             lock (Gate)
             {
                 var values = Read();
-                if (value == null || value.Type == JTokenType.Null)
+                if (value == null)
                     values.Remove(key);
                 else
                     values[key] = value;
@@ -58,7 +58,7 @@ namespace Xamarin.Essentials
         // Stored as DateTime.ToBinary, as on the phone, so the kind (UTC or local) comes back too.
         public static DateTime Get(string key, DateTime defaultValue) => DateTime.FromBinary(Get<long>(key, defaultValue.ToBinary()));
 
-        public static void Set(string key, string value) => Set(key, (JToken)value);
+        public static void Set(string key, string value) => Set(key, value == null ? null : (JToken)value);
         public static void Set(string key, bool value) => Set(key, (JToken)value);
         public static void Set(string key, int value) => Set(key, (JToken)value);
         public static void Set(string key, DateTime value) => Set(key, (JToken)value.ToBinary());

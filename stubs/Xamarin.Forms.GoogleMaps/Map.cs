@@ -95,7 +95,8 @@ namespace Xamarin.Forms.GoogleMaps
         public void MoveToRegion(MapSpan mapSpan, bool animate = true)
         {
             SetCamera(mapSpan);
-            Device.BeginInvokeOnMainThread(RaiseCameraMoved);
+            var position = CameraPosition;
+            Device.BeginInvokeOnMainThread(() => RaiseCameraMoved(position));
         }
 
         /// <summary>Stand-in only: the user pans and zooms the map so that it shows <paramref name="span"/>.</summary>
@@ -122,9 +123,8 @@ namespace Xamarin.Forms.GoogleMaps
             CameraPosition = new CameraPosition(center, degrees > 0 ? Math.Min(Math.Max(Math.Log(360 / degrees, 2), 0), 21) : 21);
         }
 
-        void RaiseCameraMoved()
+        void RaiseCameraMoved(CameraPosition position)
         {
-            var position = CameraPosition;
             CameraChanged?.Invoke(this, new CameraChangedEventArgs(position));
             CameraIdled?.Invoke(this, new CameraIdledEventArgs(position));
         }
@@ -135,7 +135,8 @@ namespace Xamarin.Forms.GoogleMaps
             if (Parent == null || _shown)
                 return;
             _shown = true;
-            Device.BeginInvokeOnMainThread(RaiseCameraMoved);
+            var position = CameraPosition;
+            Device.BeginInvokeOnMainThread(() => RaiseCameraMoved(position));
         }
 
         void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)

@@ -72,7 +72,7 @@ namespace Xamarin.Forms
 
             public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new System.Net.Http.HttpClient().GetStreamAsync(uri);
 
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+            public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
 
             public void OpenUriAction(Uri uri) => Android.App.Phone.Print("[browser] " + uri);
 
@@ -90,6 +90,30 @@ namespace Xamarin.Forms
                         StartTimer(interval, callback);
                 }, (long)interval.TotalMilliseconds);
             }
+        }
+
+        // The app's private storage (image cache and the like): a folder "store" under DEVICE_DATA.
+        sealed class AppStorage : IIsolatedStorageFile
+        {
+            static string Root
+            {
+                get
+                {
+                    var data = Environment.GetEnvironmentVariable("DEVICE_DATA");
+                    if (string.IsNullOrEmpty(data))
+                        data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".droneassist-device");
+                    return Directory.CreateDirectory(Path.Combine(data, "store")).FullName;
+                }
+            }
+
+            static string Full(string path) => Path.Combine(Root, path);
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
         }
 
         sealed class LooperTicker : Ticker
