@@ -1,6 +1,6 @@
 // Stands in for the servers behind the proxy: the weatherapi.com forecast, the open-meteo hourly wind,
 // the app's own server (dronedata.example, also places.example and the old 203.0.113.10:22222: space
-// weather and no-fly places), the DJI geo areas, the NOAA Kp 3-day text forecast, the Google place
+// weather, no-fly places and the AI assistant), the DJI geo areas, the NOAA Kp 3-day text forecast, the Google place
 // autocomplete and the Nominatim search. Each answer is computed from the request and the small data
 // files in data/ (places.json, nfz.json, dji.json, space.json).
 using System;
@@ -62,6 +62,11 @@ namespace Web
                     JsonNode request = JsonNode.Parse(body);
                     double lat = D(request["lat"]), lon = D(request["lon"]), miles = D(request["distance"] ?? request["distanceInMiles"]);
                     return Json(new JsonArray(NoFlyPlaces.Select(PlaceJson).Where(p => Km(lat, lon, D(p["lat"]), D(p["lon"])) * 0.621371 <= miles).ToArray()));
+                }
+                if (ownServer && method == "POST" && path == "/api/aiassist")
+                {
+                    JsonNode request = JsonNode.Parse(body);
+                    return Json(new JsonObject { ["answer"] = Assist((string)request["question"] ?? "", (string)request["place"], (double?)request["lat"], (double?)request["lon"]) });
                 }
                 return (404, "text/plain", "Not Found");
             }
@@ -340,6 +345,35 @@ namespace Web
             double satelliteLat = Rad(D(satellite["lat"]));
             double cos = Math.Sin(Rad(lat)) * Math.Sin(satelliteLat) + Math.Cos(Rad(lat)) * Math.Cos(satelliteLat) * Math.Cos(Rad(D(satellite["lon"]) - lon));
             return Math.Atan2(cos - observer / orbit, Math.Sin(Math.Acos(Math.Clamp(cos, -1, 1)))) * 180 / Math.PI;
+        }
+
+        // The app's own server's AI assistant, a plain stand-in of a language model: it picks its answer by
+        // the question's words and says it from the data of the nearest place (the weather now, the no-fly
+        // places within 20 km).
+        static string Assist(string question, string placeText, double? lat, double? lon)
+        {
+            if (lat == null || lon == null)
+                return "Which place do you mean? Please choose it first.";
+            JsonNode place = Nearest(lat.Value, lon.Value);
+            if (Km(lat.Value, lon.Value, D(place["lat"]), D(place["lon"])) > NoDataKm)
+                return $"I have no weather or no-fly data for {placeText}. Please choose another place.";
+            JsonObject weather = Weather(place, DateTime.Now);
+            double wind = (double)weather["wind_kph"], gust = (double)weather["gust_kph"];
+            var near = NoFlyPlaces.Select(PlaceJson).Where(p => Km(lat.Value, lon.Value, D(p["lat"]), D(p["lon"])) <= 20).ToList();
+            var zones = near.Where(p => (int)p["placeType"]["id"] is >= 1 and <= 4).Select(p => (string)p["name"]).ToList();
+            var spots = near.Where(p => (int)p["placeType"]["id"] == 0).Select(p => (string)p["name"]).ToList();
+            string weatherText = $"In {place["name"]} now: {weather["condition"]["text"]}, {weather["temp_c"]} °C, wind {wind} km/h, gusts {gust} km/h.";
+            string zonesText = zones.Count == 0 ? "There are no no-fly places within 20 km." : $"No-fly places within 20 km: {string.Join(", ", zones)}.";
+            string q = question.ToLowerInvariant();
+            if (new[] { "погод", "weather" }.Any(q.Contains))
+                return $"{weatherText} {(gust > 40 ? "Too windy for a small drone." : "Good weather for a flight.")}";
+            if (new[] { "огранич", "высот", "restrict", "height" }.Any(q.Contains))
+                return "Keep below 120 m above the ground and the drone in sight." + (zones.Count == 0 ? "" : $" Near {zones[0]} flights are restricted.");
+            if (new[] { "где", "where" }.Any(q.Contains))
+                return spots.Count == 0 ? $"I know no flying fields near {place["name"]}. {zonesText}" : $"Try {string.Join(", ", spots)}. {zonesText}";
+            if (new[] { "запрет", "no-fly", "zone" }.Any(q.Contains))
+                return zonesText + (zones.Count == 0 ? "" : " Do not fly there without a permit.");
+            return $"{(zones.Count > 0 || gust > 40 ? "Take care before you fly here." : "Yes, you can fly here now.")} {weatherText} {zonesText}";
         }
 
         // NOAA 3-day geomagnetic forecast text: today and the next two days, 8 rows of 3 hours.

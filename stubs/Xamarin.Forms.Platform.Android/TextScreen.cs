@@ -257,12 +257,17 @@ namespace Xamarin.Forms.Platform.Android
             }
             if (element is ItemsView || element is ListView)
             {
+                bool empty = true;
                 foreach (var item in Items(element))
                 {
+                    empty = false;
                     var itemLines = new List<string>();
                     Walk(item, "", itemLines, seen);
                     lines.AddRange(itemLines.Select((text, i) => indent + (i == 0 ? "- " : "  ") + text));
                 }
+                // With no items the list shows its EmptyView (a view) in their place.
+                if (empty && (element as ItemsView)?.EmptyView is View emptyView)
+                    Walk(emptyView, indent, lines, seen);
                 return;
             }
             foreach (var child in ((IElementController)element).LogicalChildren.OfType<View>().ToList())
@@ -286,7 +291,12 @@ namespace Xamarin.Forms.Platform.Android
             if (grouped)
                 items = items.SelectMany(group => new[] { group }.Concat(((IEnumerable)group).Cast<object>())).ToList();
             var template = (list as ItemsView)?.ItemTemplate ?? (list as ListView)?.ItemTemplate;
-            var views = ItemViews.GetOrCreateValue(list);
+            if (!ItemViews.TryGetValue(list, out var views))
+            {
+                ItemViews.Add(list, views = new Dictionary<object, View>());
+                // As the platform's list does: a new ItemsSource gets item views made anew.
+                list.PropertyChanged += (sender, e) => { if (e.PropertyName == "ItemsSource") views.Clear(); };
+            }
             foreach (var item in items)
             {
                 if (item == null)
@@ -550,11 +560,18 @@ namespace Xamarin.Forms.Platform.Android
                 yield return page.Title;
         }
 
+        static bool Within(Element element, Element view) => element != null && (element == view || Within(element.Parent, view));
+
         static bool Matches(Element element, string label, bool exact) =>
             Labels(element).Any(text => text != null && (exact ? Same(label, text) : text.IndexOf(label.Trim(), StringComparison.OrdinalIgnoreCase) >= 0));
 
         static void Tap(string label, List<Element> seen)
         {
+            // "tap <label> in <text>": the element of the list item that shows that text (or has that x:Name).
+            int at = label.LastIndexOf(" in ", StringComparison.Ordinal);
+            var row = at < 0 ? null : ItemOf.Keys.FirstOrDefault(view => seen.Any(e => Within(e, view) && Matches(e, label.Substring(at + 4), true)));
+            if (row != null)
+                (seen, label) = (seen.Where(e => Within(e, row)).ToList(), label.Substring(0, at));
             var tabs = _shown.OfType<TabbedPage>().FirstOrDefault();
             var candidates = _shown.SelectMany(page => page.ToolbarItems).Cast<Element>().Concat(seen)
                 .Concat(tabs == null ? Enumerable.Empty<Element>() : tabs.Children).ToList();
@@ -633,8 +650,9 @@ namespace Xamarin.Forms.Platform.Android
             return true;
         }
 
-        // The first visible element of a kind whose x:Name (or placeholder, picker title, or the text of a
-        // label beside it) is the longest run of words that matches; the words after it are the value.
+        // The first visible element of a kind whose x:Name (or placeholder, picker title, the text of a
+        // label beside it, or its type as printed) is the longest run of words that matches; the words
+        // after it are the value.
         static (T, string) Find<T>(List<string> words, List<Element> seen, Func<Element, bool> kind, string kinds, bool whole = false) where T : Element
         {
             for (int count = words.Count; count > 0; count--)
@@ -642,7 +660,7 @@ namespace Xamarin.Forms.Platform.Android
                 string label = string.Join(" ", words.Take(count));
                 foreach (var element in seen.Where(kind))
                 {
-                    var texts = new[] { Name(element), (element as Entry)?.Placeholder, (element as Editor)?.Placeholder, (element as SearchBar)?.Placeholder, (element as Picker)?.Title }
+                    var texts = new[] { Name(element), (element as Entry)?.Placeholder, (element as Editor)?.Placeholder, (element as SearchBar)?.Placeholder, (element as Picker)?.Title, element.GetType().Name }
                         .Concat(((element.Parent as IElementController)?.LogicalChildren ?? Enumerable.Empty<Element>()).OfType<Label>().Select(LabelText));
                     if (texts.Any(text => Same(label, text)))
                         return ((T)element, string.Join(" ", words.Skip(count)));

@@ -1,5 +1,9 @@
 using System.Collections.ObjectModel;
 using DroneAssist.Models;
+using DroneAssist.Models.Place;
+using DroneAssist.Resources.Localization;
+using DroneAssist.Services;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace DroneAssist.ViewModels
@@ -11,11 +15,17 @@ namespace DroneAssist.ViewModels
     {
         private string userMessage;
         private string geolocationText;
+        private Location location;
+        private readonly LocationService locationService = new LocationService();
+        private readonly AIAssistService aiAssistService = new AIAssistService();
 
         public AIAssistVM()
         {
-            SendMessageCommand = new Command(() => { });
-            GetWeatherForCurrentLocationCommand = new Command(() => { });
+            SendMessageCommand = new Command(OnSendMessage);
+            GetWeatherForCurrentLocationCommand = new Command(OnGetCurrentLocation);
+            MessagesAI.Add(new AIMessage(LocalizeResource.AIWelcomeMessage, true, false));
+            MessagingCenter.Subscribe<PlaceInfo>(this, "SelectPlaceForAI", OnSelectPlace);
+            OnGetCurrentLocation();
         }
 
         public CollectionView MessageCollectionView { get; set; }
@@ -35,9 +45,50 @@ namespace DroneAssist.ViewModels
             set => SetProperty(ref geolocationText, value);
         }
 
-        public void OnRecomendPlaceForFly() { }
-        public void OnCheckWeather() { }
-        public void OnFlyRestriction() { }
-        public void OnCheckNFZ() { }
+        public void OnRecomendPlaceForFly() => Ask(LocalizeResource.AIPlaceForFly);
+        public void OnCheckWeather() => Ask(LocalizeResource.AIFlyWeather);
+        public void OnFlyRestriction() => Ask(LocalizeResource.AIFlyRestriction);
+        public void OnCheckNFZ() => Ask(LocalizeResource.AIFlyNFZ);
+
+        private void OnSendMessage()
+        {
+            if (string.IsNullOrWhiteSpace(UserMessage))
+                return;
+            Ask(UserMessage);
+            UserMessage = string.Empty;
+        }
+
+        /// <summary>
+        /// Adds the user's question and a busy reply, which the answer (or the error text) then fills.
+        /// </summary>
+        private async void Ask(string question)
+        {
+            MessagesAI.Add(new AIMessage(question, false, false));
+            var reply = new AIMessage(string.Empty, true, true);
+            MessagesAI.Add(reply);
+            MessageCollectionView?.ScrollTo(reply);
+            reply.Message = await aiAssistService.GetAnswer(question, GeolocationText, location) ?? LocalizeResource.ApiUpdateWarningText;
+            reply.IsBusy = false;
+        }
+
+        private void OnSelectPlace(PlaceInfo placeInfo)
+        {
+            location = placeInfo.Location;
+            GeolocationText = placeInfo.Address;
+        }
+
+        private async void OnGetCurrentLocation()
+        {
+            location = null;
+            if (await locationService.CheckAndRequestLocationPermission() is PermissionStatus.Granted)
+            {
+                location = await locationService.GetLocationAsync();
+                GeolocationText = $"{location.Latitude}, {location.Longitude}";
+            }
+            else
+            {
+                GeolocationText = LocalizeResource.NoGeolocationPermission;
+            }
+        }
     }
 }

@@ -82,6 +82,7 @@ namespace DroneAssist.ViewModels
 
         public async Task DeleteItem(CheckListItemModel model)
         {
+            await DataService.UpdateChecklistItemIndexes(Cheklist.ToList());
             await DataService.DeleteChecklistItem(model);
             await LoadCheckList();
         }

@@ -521,6 +521,7 @@ namespace DroneAssist.ViewModels
         private void DrawRestrictedZones()
         {
             WeatherMap.Polygons.Clear();
+            if (!MapMarkIsFiltered[PlaceTypes.RestrictedZone]) return;
             var pLines = DecodedRestrictedZones.Where(p =>
                 PositionHelper.RegionContainPosition(WeatherMap.Region, p.FirstOrDefault().Latitude,
                     p.FirstOrDefault().Longitude)).ToList();
@@ -540,7 +541,7 @@ namespace DroneAssist.ViewModels
                     polygone.Positions.Add(new Position(points.Latitude, points.Longitude));
                 }
 
-                Device.InvokeOnMainThreadAsync(() => { WeatherMap.Polygons.Add(polygone); });
+                WeatherMap.Polygons.Add(polygone);
             }
         }
 

@@ -35,7 +35,7 @@ namespace DroneAssist.ViewModels
 		public string PriceYear
 		{
 			get { return priceYear; }
-			set { SetProperty(ref priceYear, value); }
+			set { SetProperty(ref priceYear, value); OnPropertyChanged(nameof(PriceYearPerMonth)); }
 		}
 
 		public string PriceLifetime

@@ -189,9 +189,9 @@ namespace DroneAssist.ViewModels
 					return;
 				if (IsSubscriptionActive)
 				{
+					SetProperty(ref _selectedWeekDayIndex, value);
 					UpdateWeather(value);
 					UpdateKpInfo();
-					SetProperty(ref _selectedWeekDayIndex, value);
 				}
 				else
 				{

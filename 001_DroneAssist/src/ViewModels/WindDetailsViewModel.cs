@@ -32,6 +32,8 @@ namespace DroneAssist.ViewModels
 
         public string HeightUnitName => GlobalStatic.HeightUnitName;
 
+        public bool IsAdsVisible => !IsSubscriptionActive;
+
         /// <summary>
         /// The four height properties give fixed flight heights in metres, converted when another
         /// height unit is selected. Convert.ToInt32 rounds to the nearest whole number, with halves
@@ -212,6 +214,7 @@ namespace DroneAssist.ViewModels
             // UpdateWind reuses the list already filtered, so the next Load is what refetches with
             // the new subscription state.
             _isLoaded = false;
+            OnPropertyChanged(nameof(IsAdsVisible));
 
             UpdateWind(SelectedDayIndex);
         }
@@ -253,7 +256,7 @@ namespace DroneAssist.ViewModels
             if (IsSubscriptionActive)
                 _originalWindStateList = windState.Where(w => w.DateTime > oneHourAgo).ToList();
             else
-                _originalWindStateList = windState.Where(w => w.DateTime > oneHourAgo).ToList();
+                _originalWindStateList = windState.Where(w => w.DateTime <= oneHourAgo).ToList();
 
             // Dates keep their order of first appearance, and at most five are kept.
             WeatherDates = _originalWindStateList.Select(w => w.Date).Distinct().Take(DayForShowOnaPage).ToList();

@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Resources;
+using System.Threading;
+using System.Threading.Tasks;
+using DroneAssist.Helpers;
+using DroneAssist.Models.Place;
+using DroneAssist.Services;
+using DroneAssist.ViewModels;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DroneAssist.Tests
+{
+    public class UsefulTests
+    {
+        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(GlobalStatic).Assembly);
+
+        static string Text(string name) => Resources.GetString(name);
+
+        static string Title(int number) => Text("DefaultCheckListItemTitle" + number);
+
+        // A session past the welcome, at Moscow, on the Useful tab.
+        static Func<string, string> Useful(string device)
+        {
+            Environment.SetEnvironmentVariable("DEVICE_DATA", device);
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION", "55.7558,37.6173");
+            PreferencesHelper.IsWelcomeEnd = true;
+            var run = AppSession.Start(device);
+            run("tap TabShopPage");
+            return run;
+        }
+
+        [Fact]
+        public void ChecklistChecksAddsReordersDeletesKeepsItemsAndCompletesOnlyWhenAllChecked()
+        {
+            try
+            {
+                string device = AppSession.NewDeviceData();
+                var run = Useful(device);
+                run("tap " + Text("RunChecklist"));
+                run("tap " + Title(3));
+                Assert.Contains("CheckListPage", run("tap " + Text("CheckListButtonComplete")));
+                run("tap AddIcon");
+                run("type ItemTitle Props");
+                run("tap " + Text("PopUpAddButton"));
+                run("tap EditIcon");
+                run("tap MoveUp in " + Title(5));
+                run("tap Delete in " + Title(1));
+                run("answer " + Text("Yes"));
+                run("back");
+                run("quit");
+
+                var next = Useful(device);
+                string list = next("tap " + Text("RunChecklist"));
+                Assert.DoesNotContain(Title(1), list);
+                var order = new[] { Title(2), Title(3), Title(5), Title(4), Title(6), Title(7), Title(8), "Props" }.Select(title => list.IndexOf($"Label \"{title}\"")).ToList();
+                Assert.True(order[0] > 0 && order.SequenceEqual(order.OrderBy(at => at)), list);
+                Assert.Contains(Text("CheckListButtonComplete") + " 1/8", list);
+                foreach (var title in new[] { Title(2), Title(4), Title(5), Title(6), Title(7), Title(8), "Props" })
+                    next("tap " + title);
+                string done = next("tap " + Text("CheckListButtonComplete"));
+                next("quit");
+                Assert.Contains("> UsefulPage", done);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
+            }
+        }
+
+        [Fact]
+        public void AssistantAnswersQuickAndTypedQuestionsAboutThePlaceChosen()
+        {
+            try
+            {
+                var run = Useful(AppSession.NewDeviceData());
+                Assert.Contains(Text("AIWelcomeMessage").Split('\n')[0], run("tap " + Text("AIAssistantText")));
+                run("tap " + Text("AIFlyWeather"));
+                Assert.Contains("In Moscow now:", run("wait 5"));
+                run("tap PlaceLine");
+                run("type PlaceSearchEntry London");
+                run("wait 5");
+                run("tap London, City of London, Greater London, United Kingdom");
+                run("type " + Text("MessagePlaceHolder") + " weather?");
+                run("enter " + Text("MessagePlaceHolder"));
+                string london = run("wait 5");
+                string here = run("tap CurrentLocation");
+                run("quit");
+                Assert.Contains("Label \"weather?\"", london);
+                Assert.Contains("In London now:", london);
+                Assert.Contains("Label \"55.7558, 37.6173\"", here);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
+            }
+        }
+
+        [Fact]
+        public void StoreItemOpensItsLinkInTheBrowser()
+        {
+            var run = Useful(AppSession.NewDeviceData());
+            string store = run("tap " + Text("DroneShop"));
+            string tapped = run("tap DJI Mini 2");
+            run("quit");
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
+            Assert.Contains("CollectionView #StoreList 7 items", store);
+            Assert.Contains("[browser] https://click.dji.com/AMojCfQiabxznMFbEFIcag?pm=ad_image", tapped);
+        }
+
+        [Fact]
+        public void Part107OpensTheAppLinkInTheBrowser()
+        {
+            var run = Useful(AppSession.NewDeviceData());
+            string tapped = run("tap Part107");
+            run("quit");
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
+            Assert.Contains("[browser] " + Consts.Part107AppLink, tapped);
+        }
+
+        [Fact]
+        public async Task DataServiceSeedsOnceAndKeepsTheOrderAfterReorderAndDelete()
+        {
+            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
+            await DataService.Init();
+            int id = (await DataService.GetFirstChecklist()).Id;
+            var items = await DataService.GetChecklistItems(id);
+            items.Reverse();
+            await DataService.UpdateChecklistItemIndexes(items);
+            await DataService.DeleteChecklistItem(items[1]);
+            await DataService.Init();
+            var titles = (await DataService.GetChecklistItems(id)).Select(item => item.Title);
+            Assert.Equal(new[] { 8, 6, 5, 4, 3, 2, 1 }.Select(Title), titles);
+        }
+
+        [Fact]
+        public void AssistantAsksAboutTheChosenPlaceWithABusyReplyThenTheAnswer()
+        {
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION", "55.7558,37.6173");
+            try
+            {
+                var vm = new AIAssistVM();
+                var messages = vm.MessagesAI;
+                Assert.Equal("55.7558, 37.6173", vm.GeolocationText);
+                vm.UserMessage = " ";
+                vm.SendMessageCommand.Execute(null);
+                Assert.Single(messages);
+
+                MessagingCenter.Send(new PlaceInfo { Address = "Tokyo, Japan", Location = new Location(35.6762, 139.6503) }, "SelectPlaceForAI");
+                vm.UserMessage = "Where can I fly?";
+                vm.SendMessageCommand.Execute(null);
+                Assert.Equal("Tokyo, Japan", vm.GeolocationText);
+                Assert.Equal("", vm.UserMessage);
+                Assert.Equal(new[] { (true, false, Text("AIWelcomeMessage")), (false, false, "Where can I fly?"), (true, true, "") },
+                    messages.Select(message => (message.IsAIMessage, message.IsBusy, message.Message)));
+                Assert.True(SpinWait.SpinUntil(() => !messages[2].IsBusy, 10000));
+                Assert.Contains("near Tokyo", messages[2].Message);
+
+                vm.GetWeatherForCurrentLocationCommand.Execute(null);
+                vm.OnCheckNFZ();
+                Assert.Equal(Text("AIFlyNFZ"), messages[3].Message);
+                Assert.True(SpinWait.SpinUntil(() => !messages[4].IsBusy, 10000));
+                Assert.Contains("Kremlin", messages[4].Message);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
+            }
+        }
+    }
+}

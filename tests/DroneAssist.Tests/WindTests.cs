@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Resources;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using DroneAssist.Common;
+using DroneAssist.Services;
+using Plugin.InAppBilling;
+using Xunit;
+
+namespace DroneAssist.Tests
+{
+    public class WindTests
+    {
+        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(Utils).Assembly);
+
+        static string Text(string name) => Resources.GetString(name, CultureInfo.GetCultureInfo("en-US"));
+
+        // A store where the user pays: its purchases go through at the stand-in's prices.
+        sealed class PaidStore : IInAppBilling
+        {
+            public Task<bool> ConnectAsync(bool enablePendingPurchases = true) => Task.FromResult(true);
+            public Task DisconnectAsync() => Task.CompletedTask;
+            public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
+                new InAppBillingImplementation().GetProductInfoAsync(itemType, productIds);
+            public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string obfuscatedAccountId = null, string obfuscatedProfileId = null) =>
+                Task.FromResult(new InAppBillingPurchase { ProductId = productId, TransactionIdentifier = "t1", TransactionDateUtc = DateTime.UtcNow, State = PurchaseState.Purchased });
+            public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType) => Task.FromResult(Enumerable.Empty<InAppBillingPurchase>());
+            public Task<bool> FinalizePurchaseAsync(string transactionIdentifier) => Task.FromResult(true);
+        }
+
+        // The wind tab in Moscow with the phone heading east and a store where buying goes through;
+        // the job gets the tab's first screen (unpaid) and the hour it was loaded at.
+        static void OnWind(Action<Func<string, string>, string, int> job, string permission = null)
+        {
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION", "55.7558,37.6173");
+            Environment.SetEnvironmentVariable("DEVICE_LOCATION_PERMISSION", permission);
+            Environment.SetEnvironmentVariable("DEVICE_HEADING", "90");
+            var billing = CrossInAppBilling.Current;
+            CrossInAppBilling.Current = new PaidStore();
+            var run = AppSession.Start();
+            try
+            {
+                run("tap CloseButton");
+                int hour = DateTime.Now.Hour;
+                run("tap TabWindPage");
+                string screen = run("wait 10");
+                job(run, screen, hour);
+            }
+            finally
+            {
+                run("quit");
+                CrossInAppBilling.Current = billing;
+                foreach (var name in new[] { "DEVICE_LOCATION", "DEVICE_LOCATION_PERMISSION", "DEVICE_HEADING" })
+                    Environment.SetEnvironmentVariable(name, null);
+            }
+        }
+
+        // Buys a week on the paywall the command opens; the paywall closes.
+        static void Buy(Func<string, string> run, string command)
+        {
+            Assert.Contains("== RemoveAdsPage", run(command));
+            run("tap " + Text("SubscribePageWeek"));
+            run("tap BuyButton");
+            run("wait 3");
+            run("answer OK");
+        }
+
+        // Leaving the tab and coming back loads the wind again (with the subscription bought since).
+        static string Reload(Func<string, string> run)
+        {
+            run("tap TabConditionsPage");
+            run("tap TabWindPage");
+            return run("wait 10");
+        }
+
+        static string Hours(string screen) =>
+            string.Join(" ", Regex.Matches(screen, @"^  - Label ""(\d\d):00""$", RegexOptions.Multiline).Select(m => m.Groups[1].Value));
+
+        // The hours from..to (exclusive) where "now" is the hour read before or after the load.
+        static void AssertHours(string screen, int hourBefore, Func<int, (int From, int To)> span) =>
+            Assert.Contains(Hours(screen), new[] { hourBefore, DateTime.Now.Hour }
+                .Select(now => string.Join(" ", Enumerable.Range(span(now).From, span(now).To - span(now).From).Select(h => h.ToString("00")))));
+
+        static int Count(string screen, string pattern) => Regex.Matches(screen, pattern).Count;
+
+        static double FirstSpeed(string screen, string unit) =>
+            double.Parse(Regex.Match(screen, $@"Label ""([\d.]+) {Text(unit)}""").Groups[1].Value, CultureInfo.InvariantCulture);
+
+        [Fact]
+        public void EachHourShowsTheWindAtFourHeightsInTheChosenUnitsTurnedByTheCompassHereOrAtTheChosenPlace()
+        {
+            OnWind((run, _, _) =>
+            {
+                Buy(run, "tap " + Text("BuyButton"));
+                int hour = DateTime.Now.Hour;
+                string kmh = Reload(run);
+                run("tap TabSettingsPage");
+                run("set SpeedPicker 1");
+                run("set HeightPicker 1");
+                string moscow = run("tap TabWindPage");
+                Assert.DoesNotContain($"Button \"{Text("BuyButton")}\"", moscow);
+                Assert.Contains("Label \"591 f.\"", moscow);
+                AssertHours(moscow, hour, now => (now, 24));
+                int cells = 4 * Hours(moscow).Split(' ').Length;
+                Assert.Equal(cells, Count(moscow, $@"Label ""[\d.]+ {Text("MilePerHour")}"""));
+                Assert.Equal(Math.Round(FirstSpeed(kmh, "KmPerHour") * 0.62137, 1), FirstSpeed(moscow, "MilePerHour"));
+                Assert.Equal(cells, Count(moscow, @"Image #CompassImage Compass \(turned -90°\)"));
+                Assert.Equal(cells, Count(moscow, @"Image #DirectionImage ArrowUp \(turned -(9\d|[1-3]\d\d|4[0-4]\d)°\)"));
+
+                run("tap TabConditionsPage");
+                run("tap SearchButton");
+                run("type PlaceSearchEntry London");
+                run("wait 5");
+                run("tap London");
+                run("wait 5");
+                run("tap TabWindPage");
+                string london = run("wait 10");
+                Assert.Equal(Hours(moscow), Hours(london));
+                Assert.NotEqual(moscow.Substring(moscow.IndexOf("CollectionView")), london.Substring(london.IndexOf("CollectionView")));
+            });
+        }
+
+        [Fact]
+        public void FreeUsersSeeThePastHoursOfTodayOnlyAndADayChangeOpensThePaywallSubscribersSeeEachDayFromNow()
+        {
+            OnWind((run, free, hour) =>
+            {
+                AssertHours(free, hour, now => (0, now));
+                Buy(run, "set SegmentedControl 1");
+                hour = DateTime.Now.Hour;
+                string paid = Reload(run);
+                Assert.Contains("SegmentedControl [", paid);
+                AssertHours(paid, hour, now => (now, 24));
+
+                string tomorrow = run("set SegmentedControl 1");
+                Assert.DoesNotContain("RemoveAdsPage", tomorrow);
+                Assert.Matches(@"SegmentedControl [^\[]+ \| \[", tomorrow);
+                AssertHours(tomorrow, hour, now => (0, 24));
+            });
+        }
+
+        [Fact]
+        public void WithoutLocationTheTabOffersSettingsWhoseUnitsShowOnReturnAndRefreshLoadsOnceAllowed()
+        {
+            OnWind((run, screen, _) =>
+            {
+                Assert.Contains(Text("NoGeolocationPermissionMessage"), screen);
+                run("tap " + Text("OpenAppSettingsText"));
+                run("set SpeedPicker 2");
+                run("set HeightPicker 1");
+                Buy(run, "tap " + Text("RemoveAds"));
+                Assert.Contains("Label \"591 f.\"", run("back"));
+
+                Environment.SetEnvironmentVariable("DEVICE_LOCATION_PERMISSION", null);
+                string refreshed = run("tap " + Text("RefreshButton")) + run("wait 10");
+                Assert.DoesNotContain(Text("NoGeolocationPermissionMessage"), refreshed);
+                Assert.Contains($" {Text("MetersPerSecond")}\"", refreshed);
+            }, permission: "denied");
+        }
+
+        [Fact]
+        public void TheBuyBannerOpensThePaywall()
+        {
+            OnWind((run, screen, _) =>
+            {
+                Assert.Contains($"Button \"{Text("BuyButton")}\"", screen);
+                Assert.Contains("== RemoveAdsPage", run("tap " + Text("BuyButton")));
+                Assert.Contains("WindDetailsPage", run("tap CloseButton"));
+            });
+        }
+
+        [Fact]
+        public async Task TheHourlyAnswerGivesLocalHoursWithTheWindAtEachHeight()
+        {
+            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
+            var service = new ExtendWeatherService();
+            Assert.Empty(await service.GetWindListAsync(0, 0));
+            var hours = await service.GetWindListAsync(51.5074, -0.1278);
+            Assert.Equal(Enumerable.Range(0, 7 * 24).Select(h => DateTime.Today.AddHours(h)), hours.Select(w => w.DateTime));
+            Assert.All(hours, w =>
+            {
+                // Wind grows with height and veers a degree per 10 m in the answer.
+                Assert.True(w.WindSpeed10 <= w.WindSpeed80 && w.WindSpeed80 <= w.WindSpeed120 && w.WindSpeed120 <= w.WindSpeed180);
+                Assert.Equal(new double[] { 7, 4, 6 }, new[] { w.WindDirection80 - w.WindDirection10, w.WindDirection120 - w.WindDirection80, w.WindDirection180 - w.WindDirection120 }
+                    .Select(turn => Math.Round((turn.Value + 360) % 360, 1)));
+            });
+        }
+
+        // Speeds from km/h are ConditionsTests' (Utils.WindSpeedFromKmPerHour); heights go to the nearest foot.
+        [Fact]
+        public void HeightsGoToTheNearestWholeFoot()
+        {
+            Assert.Equal(new[] { 66, 262, 394, 591 }, new[] { 20, 80, 120, 180 }.Select(meters => Utils.MetersToFeet(meters)));
+        }
+    }
+}
