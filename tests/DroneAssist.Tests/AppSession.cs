@@ -17,6 +17,10 @@ namespace DroneAssist.Tests
     /// </summary>
     public static class AppSession
     {
+        /// <summary>The app's resource text of that name, as the en-US screen shows it.</summary>
+        public static string Text(string name) =>
+            new System.Resources.ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(App).Assembly).GetString(name, new CultureInfo("en-US"));
+
         public static string NewDeviceData() => Directory.CreateTempSubdirectory("droneassist-device-").FullName;
 
         public static Func<string, string> Start(string deviceData = null)

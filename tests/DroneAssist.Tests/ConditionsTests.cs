@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Resources;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DroneAssist.Common;
@@ -17,27 +16,12 @@ namespace DroneAssist.Tests
     {
         const string Moscow = "55.7558,37.6173";
         const string London = "London, City of London, Greater London, United Kingdom";
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(Utils).Assembly);
-
-        static string Text(string name) => Resources.GetString(name, CultureInfo.GetCultureInfo("en-US"));
+        static string Text(string name) => AppSession.Text(name);
 
         // The number a label shows after "<resource text>: ".
         static double Number(string screen, string name) =>
             double.Parse(Regex.Matches(screen, $"Label (?:#\\w+ )?\"{Regex.Escape(Text(name))}: (-?[\\d.]+)").Last().Groups[1].Value, CultureInfo.InvariantCulture);
 
-        // A store where this user owns a yearly subscription (found by Restore).
-        sealed class PaidStore : IInAppBilling
-        {
-            public Task<bool> ConnectAsync(bool enablePendingPurchases = true) => Task.FromResult(true);
-            public Task DisconnectAsync() => Task.CompletedTask;
-            public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
-                new InAppBillingImplementation().GetProductInfoAsync(itemType, productIds);
-            public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string obfuscatedAccountId = null, string obfuscatedProfileId = null) =>
-                throw new NotSupportedException();
-            public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType) => Task.FromResult<IEnumerable<InAppBillingPurchase>>(new[]
-                { new InAppBillingPurchase { ProductId = "drone_yearly_android", TransactionIdentifier = "t1", TransactionDateUtc = DateTime.UtcNow, State = PurchaseState.Purchased } });
-            public Task<bool> FinalizePurchaseAsync(string transactionIdentifier) => Task.FromResult(true);
-        }
 
         // The Conditions tab at the phone's location once loaded (the welcome closed on a first run).
         static void OnConditions(string location, Action<Func<string, string>, string> job, string permission = null, string device = null)
@@ -87,7 +71,7 @@ namespace DroneAssist.Tests
         public void BrowseByHourAndByDayOnceSubscribed()
         {
             var billing = CrossInAppBilling.Current;
-            CrossInAppBilling.Current = new PaidStore();
+            CrossInAppBilling.Current = new PaidStore { Owned = new[] { new InAppBillingPurchase { ProductId = "drone_yearly_android", TransactionIdentifier = "t1", TransactionDateUtc = DateTime.UtcNow, State = PurchaseState.Purchased } } };
             try
             {
                 OnConditions(Moscow, (run, screen) =>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using DroneAssist.Common;
 using DroneAssist.Helpers;
 using DroneAssist.ViewModels;
@@ -18,9 +17,7 @@ namespace DroneAssist.Tests
     {
         const string Moscow = "55.7558,37.6173";
         const string MoscowRegion = "region 55.66597,37.45766 .. 55.84563,37.77694";
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(MapViewModel).Assembly);
-
-        static string Text(string name) => Resources.GetString(name, CultureInfo.GetCultureInfo("en-US"));
+        static string Text(string name) => AppSession.Text(name);
 
         // The map tab of the app at that device location (null: location services off), then the job.
         static void OnMap(Action<Func<string, string>> job, string location = Moscow, string device = null, string permission = null)

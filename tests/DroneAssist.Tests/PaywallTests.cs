@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Resources;
 using System.Text.Json;
 using System.Threading.Tasks;
 using DroneAssist.Common;
@@ -18,9 +17,7 @@ namespace DroneAssist.Tests
 {
     public class PaywallTests
     {
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(App).Assembly);
-
-        static string Text(string key) => Resources.GetString(key, CultureInfo.InvariantCulture);
+        static string Text(string name) => AppSession.Text(name);
 
         // PurchaseManager called in the test process runs on the Android head, as MainActivity starts it.
         static PaywallTests()
@@ -31,21 +28,6 @@ namespace DroneAssist.Tests
             DependencyService.Register<IFBAnalytics, FacebookAnalyticsService>();
         }
 
-        // A store where the user pays: it sells at the store's prices and the user owns what is given.
-        sealed class PaidStore : IInAppBilling
-        {
-            public DateTime Now = DateTime.UtcNow;
-            public InAppBillingPurchase[] Owned = new InAppBillingPurchase[0];
-
-            public Task<bool> ConnectAsync(bool enablePendingPurchases = true) => Task.FromResult(true);
-            public Task DisconnectAsync() => Task.CompletedTask;
-            public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
-                new InAppBillingImplementation().GetProductInfoAsync(itemType, productIds);
-            public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string obfuscatedAccountId = null, string obfuscatedProfileId = null) =>
-                Task.FromResult(new InAppBillingPurchase { ProductId = productId, TransactionIdentifier = "t1", TransactionDateUtc = Now, State = PurchaseState.Purchased });
-            public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType) => Task.FromResult<IEnumerable<InAppBillingPurchase>>(Owned);
-            public Task<bool> FinalizePurchaseAsync(string transactionIdentifier) => Task.FromResult(true);
-        }
 
         static DateTime SubscriptionDateEnd(string device) =>
             DateTime.FromBinary(JsonDocument.Parse(File.ReadAllText(Path.Combine(device, "preferences.json"))).RootElement.GetProperty("SubscriptionDateEnd").GetInt64());

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Resources;
 using System.Threading;
 using DroneAssist.Helpers;
 using DroneAssist.Models;
@@ -13,9 +12,7 @@ namespace DroneAssist.Tests
 {
     public class SettingsTests
     {
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(GlobalStatic).Assembly);
-
-        static string Text(string name) => Resources.GetString(name);
+        static string Text(string name) => AppSession.Text(name);
 
         // A device past the welcome, at Moscow, with the compass reading the given heading.
         static string Device(string heading = "0")

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Resources;
 using System.Threading;
 using System.Threading.Tasks;
 using DroneAssist.Helpers;
@@ -15,9 +14,7 @@ namespace DroneAssist.Tests
 {
     public class UsefulTests
     {
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(GlobalStatic).Assembly);
-
-        static string Text(string name) => Resources.GetString(name);
+        static string Text(string name) => AppSession.Text(name);
 
         static string Title(int number) => Text("DefaultCheckListItemTitle" + number);
 

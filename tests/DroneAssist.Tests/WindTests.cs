@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Resources;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DroneAssist.Common;
@@ -14,22 +13,8 @@ namespace DroneAssist.Tests
 {
     public class WindTests
     {
-        static readonly ResourceManager Resources = new ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(Utils).Assembly);
+        static string Text(string name) => AppSession.Text(name);
 
-        static string Text(string name) => Resources.GetString(name, CultureInfo.GetCultureInfo("en-US"));
-
-        // A store where the user pays: its purchases go through at the stand-in's prices.
-        sealed class PaidStore : IInAppBilling
-        {
-            public Task<bool> ConnectAsync(bool enablePendingPurchases = true) => Task.FromResult(true);
-            public Task DisconnectAsync() => Task.CompletedTask;
-            public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
-                new InAppBillingImplementation().GetProductInfoAsync(itemType, productIds);
-            public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string obfuscatedAccountId = null, string obfuscatedProfileId = null) =>
-                Task.FromResult(new InAppBillingPurchase { ProductId = productId, TransactionIdentifier = "t1", TransactionDateUtc = DateTime.UtcNow, State = PurchaseState.Purchased });
-            public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType) => Task.FromResult(Enumerable.Empty<InAppBillingPurchase>());
-            public Task<bool> FinalizePurchaseAsync(string transactionIdentifier) => Task.FromResult(true);
-        }
 
         // The wind tab in Moscow with the phone heading east and a store where buying goes through;
         // the job gets the tab's first screen (unpaid) and the hour it was loaded at.
