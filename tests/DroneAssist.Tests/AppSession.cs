@@ -21,6 +21,15 @@ namespace DroneAssist.Tests
         public static string Text(string name) =>
             new System.Resources.ResourceManager("DroneAssist.Resources.Localization.LocalizeResource", typeof(App).Assembly).GetString(name, new CultureInfo("en-US"));
 
+        // Nothing a test runs may reach past this machine: without tests/run's web stand-in as the proxy,
+        // every web call goes to a closed local port and fails.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepTheWebLocal()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("HTTPS_PROXY")))
+                System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy("http://127.0.0.1:9");
+        }
+
         public static string NewDeviceData() => Directory.CreateTempSubdirectory("droneassist-device-").FullName;
 
         public static Func<string, string> Start(string deviceData = null)
