@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Loader;
@@ -49,6 +50,8 @@ namespace Launcher
                     }), name => name.StartsWith("System.Net.Http.HttpRequestOut"));
             }));
             TextScreen.NetworkBusy = () => Volatile.Read(ref requests) > 0;
+            // The phone's language is en-US whatever this machine's locale: ru-RU changes what the app unlocks.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
             TextScreen.Start();
 
             using (var prepared = new ManualResetEventSlim())

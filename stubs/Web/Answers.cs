@@ -1,8 +1,8 @@
 // Stands in for the servers behind the proxy: the weatherapi.com forecast, the open-meteo hourly wind,
-// the app's own server (dronedata.example, also places.example and the old 203.0.113.10:22222: space
-// weather, no-fly places and the AI assistant), the DJI geo areas, the NOAA Kp 3-day text forecast, the Google place
-// autocomplete and the Nominatim search. Each answer is computed from the request and the small data
-// files in data/ (places.json, nfz.json, dji.json, space.json).
+// the app's own server (dronedata.example: space weather, no-fly places and the AI assistant), the DJI
+// geo areas, the NOAA Kp 3-day text forecast and the Nominatim search. Each answer is computed from the
+// request and the small data files in data/ (places.json, nfz.json, dji.json, space.json); it holds the
+// fields the app reads.
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
@@ -25,7 +25,6 @@ namespace Web
         static readonly JsonArray DjiAreas = Load("dji.json").AsArray();
         static readonly JsonNode Space = Load("space.json");
         static readonly string[] PlaceTypeNames = { "Common", "Airport", "Helipad", "RestrictedZone", "Jammer", "ServiceCenter" };
-        static readonly string[] CompassPoints = "N NNE NE ENE E ESE SE SSE S SSW SW WSW W WNW NW NNW".Split(' ');
         static readonly JsonSerializerOptions Options = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
         static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 
@@ -35,7 +34,7 @@ namespace Web
         {
             NameValueCollection query = HttpUtility.ParseQueryString(uri.Query);
             string path = uri.AbsolutePath.ToLowerInvariant();
-            bool ownServer = uri.Host is "dronedata.example" or "places.example" or "203.0.113.10";
+            bool ownServer = uri.Host == "dronedata.example";
             try
             {
                 switch (uri.Host)
@@ -48,19 +47,17 @@ namespace Web
                         return Json(DjiGeoAreas(Number(query["lat"]), Number(query["lng"]), Number(query["search_radius"])));
                     case "services.swpc.noaa.gov" when path == "/text/3-day-geomag-forecast.txt":
                         return (200, "text/plain", KpText());
-                    case "maps.googleapis.com" when path == "/maps/api/place/autocomplete/json":
-                        return Json(Autocomplete(query["input"]));
                     case "nominatim.openstreetmap.org" when path == "/search":
                         return Json(Search(query["q"], int.Parse(query["limit"] ?? "10")));
                 }
                 if (ownServer && method == "POST" && path == "/api/spaceweather")
                     return Json(SpaceWeather(Number(query["latitude"]), Number(query["longitude"]), Number(query["altitude"]), Number(query["elevationRadius"])));
-                if (ownServer && method == "GET" && path is "/api/nfz" or "/api/places")
+                if (ownServer && method == "GET" && path == "/api/nfz")
                     return Json(new JsonArray(NoFlyPlaces.Select(PlaceJson).ToArray()));
-                if (ownServer && method == "POST" && path is "/api/nfz/getnearplaces" or "/api/places/getnearplaces")
+                if (ownServer && method == "POST" && path == "/api/nfz/getnearplaces")
                 {
                     JsonNode request = JsonNode.Parse(body);
-                    double lat = D(request["lat"]), lon = D(request["lon"]), miles = D(request["distance"] ?? request["distanceInMiles"]);
+                    double lat = D(request["lat"]), lon = D(request["lon"]), miles = D(request["distance"]);
                     return Json(new JsonArray(NoFlyPlaces.Select(PlaceJson).Where(p => Km(lat, lon, D(p["lat"]), D(p["lon"])) * 0.621371 <= miles).ToArray()));
                 }
                 if (ownServer && method == "POST" && path == "/api/aiassist")
@@ -94,63 +91,34 @@ namespace Web
 
         static JsonNode Nearest(double lat, double lon) => Places.MinBy(p => Km(lat, lon, D(p["lat"]), D(p["lon"])));
 
+        // The nearest place, or null when it is farther than NoDataKm: there is no data there.
+        static JsonNode Near(double lat, double lon) => Nearest(lat, lon) is JsonNode place && Km(lat, lon, D(place["lat"]), D(place["lon"])) <= NoDataKm ? place : null;
+
         static string PlaceName(JsonNode place) => $"{place["name"]}, {place["region"]}, {place["country"]}";
 
         static JsonNode[] Matching(string text) => string.IsNullOrWhiteSpace(text)
             ? new JsonNode[0]
             : Places.Where(p => text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).All(word => PlaceName(p).Contains(word, StringComparison.OrdinalIgnoreCase))).ToArray();
 
-        // weatherapi.com forecast.json: q is "lat,lon" (the nearest place within NoDataKm) or a name.
+        // weatherapi.com forecast.json: q is "lat,lon", the nearest place within NoDataKm.
         static (int, string, string) Forecast(NameValueCollection query)
         {
-            string q = query["q"] ?? "";
-            string[] latLon = q.Split(',');
-            JsonNode place = Matching(q).FirstOrDefault();
-            if (latLon.Length == 2 && double.TryParse(latLon[0], NumberStyles.Float, Invariant, out double lat) && double.TryParse(latLon[1], NumberStyles.Float, Invariant, out double lon))
-            {
-                place = Nearest(lat, lon);
-                if (Km(lat, lon, D(place["lat"]), D(place["lon"])) > NoDataKm)
-                    place = null;
-            }
+            string[] latLon = (query["q"] ?? "").Split(',');
+            JsonNode place = latLon.Length == 2 ? Near(Number(latLon[0]), Number(latLon[1])) : null;
             if (place == null)
                 return Json(new JsonObject { ["error"] = new JsonObject { ["code"] = 1006, ["message"] = "No matching location found." } }, 400);
 
             int days = Math.Clamp(int.TryParse(query["days"], out int n) ? n : 1, 1, 14);
-            DateTime now = DateTime.Now;
-            DateTime placeTime = DateTime.UtcNow.AddHours(D(place["utcOffset"]));
-            JsonObject current = Weather(place, now);
-            current.Insert(0, "last_updated_epoch", new DateTimeOffset(now).ToUnixTimeSeconds());
-            current.Insert(1, "last_updated", placeTime.ToString("yyyy-MM-dd HH:mm", Invariant));
+            JsonObject current = Weather(place, DateTime.Now);
 
             var forecastDays = new JsonArray();
             for (int day = 0; day < days; day++)
             {
                 DateTime date = DateTime.Today.AddDays(day);
-                JsonObject[] hours = Enumerable.Range(0, 24).Select(hour => Hour(place, date.AddHours(hour))).ToArray();
+                JsonObject[] hours = Enumerable.Range(0, 24).Select(hour => Weather(place, date.AddHours(hour))).ToArray();
                 (double sunrise, double dayLength) = Sun(place, date);
                 forecastDays.Add(new JsonObject
                 {
-                    ["date"] = date.ToString("yyyy-MM-dd", Invariant),
-                    ["date_epoch"] = new DateTimeOffset(date).ToUnixTimeSeconds(),
-                    ["day"] = new JsonObject
-                    {
-                        ["maxtemp_c"] = hours.Max(h => (double)h["temp_c"]),
-                        ["maxtemp_f"] = hours.Max(h => (double)h["temp_f"]),
-                        ["mintemp_c"] = hours.Min(h => (double)h["temp_c"]),
-                        ["mintemp_f"] = hours.Min(h => (double)h["temp_f"]),
-                        ["avgtemp_c"] = Math.Round(hours.Average(h => (double)h["temp_c"]), 1),
-                        ["avgtemp_f"] = Math.Round(hours.Average(h => (double)h["temp_f"]), 1),
-                        ["maxwind_mph"] = hours.Max(h => (double)h["wind_mph"]),
-                        ["maxwind_kph"] = hours.Max(h => (double)h["wind_kph"]),
-                        ["totalprecip_mm"] = Math.Round(hours.Sum(h => (double)h["precip_mm"]), 1),
-                        ["totalprecip_in"] = Math.Round(hours.Sum(h => (double)h["precip_in"]), 2),
-                        ["avgvis_km"] = Math.Round(hours.Average(h => (double)h["vis_km"]), 1),
-                        ["avghumidity"] = (int)hours.Average(h => (int)h["humidity"]),
-                        ["daily_will_it_rain"] = hours.Max(h => (int)h["will_it_rain"]),
-                        ["daily_chance_of_rain"] = hours.Max(h => (int)h["chance_of_rain"]),
-                        ["condition"] = hours[12]["condition"].DeepClone(),
-                        ["uv"] = hours.Max(h => (double)h["uv"])
-                    },
                     ["astro"] = new JsonObject
                     {
                         ["sunrise"] = Clock(sunrise + D(place["utcOffset"])),
@@ -171,32 +139,10 @@ namespace Web
 
             return Json(new JsonObject
             {
-                ["location"] = new JsonObject
-                {
-                    ["name"] = (string)place["name"],
-                    ["region"] = (string)place["region"],
-                    ["country"] = (string)place["country"],
-                    ["lat"] = D(place["lat"]),
-                    ["lon"] = D(place["lon"]),
-                    ["tz_id"] = (string)place["tz"],
-                    ["localtime_epoch"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
-                    ["localtime"] = placeTime.ToString("yyyy-MM-dd H:mm", Invariant)
-                },
                 ["current"] = current,
                 ["forecast"] = new JsonObject { ["forecastday"] = forecastDays },
                 ["alerts"] = new JsonObject { ["alert"] = new JsonArray(alerts.ToArray()) }
             });
-        }
-
-        static JsonObject Hour(JsonNode place, DateTime time)
-        {
-            JsonObject hour = Weather(place, time);
-            hour.Insert(0, "time_epoch", new DateTimeOffset(time).ToUnixTimeSeconds());
-            hour.Insert(1, "time", time.ToString("yyyy-MM-dd HH:mm", Invariant));
-            bool rain = (double)hour["precip_mm"] > 0;
-            hour["will_it_rain"] = rain ? 1 : 0;
-            hour["chance_of_rain"] = rain ? 80 : (int)hour["cloud"] / 4;
-            return hour;
         }
 
         // The weather of a place at a time (this machine's clock): the place's base values varied by its
@@ -217,34 +163,27 @@ namespace Web
             int humidity = (int)Math.Clamp(D(place["humidity"]) - 10 * warmth, 0, 100);
             double precip = cloud > 60 ? D(place["precip"]) : 0;
             double visibility = cloud > 80 ? D(place["vis"]) * 0.6 : D(place["vis"]);
-            double pressure = Math.Round(D(place["pressure"]) - 3 * Math.Sin(day * 1.3));
             double feelsLike = Math.Round(temp - wind / 10, 1);
             double gust = Math.Round(wind * 1.5, 1);
-            (string text, int code, int icon) = precip > 0 ? ("Light rain", 1183, 296)
-                : cloud < 20 ? (isDay ? "Sunny" : "Clear", 1000, 113)
-                : cloud < 50 ? ("Partly cloudy", 1003, 116)
-                : cloud < 85 ? ("Cloudy", 1006, 119)
-                : ("Overcast", 1009, 122);
+            (string text, int icon) = precip > 0 ? ("Light rain", 296)
+                : cloud < 20 ? (isDay ? "Sunny" : "Clear", 113)
+                : cloud < 50 ? ("Partly cloudy", 116)
+                : cloud < 85 ? ("Cloudy", 119)
+                : ("Overcast", 122);
             return new JsonObject
             {
                 ["temp_c"] = temp,
                 ["temp_f"] = Math.Round(temp * 9 / 5 + 32, 1),
-                ["is_day"] = isDay ? 1 : 0,
-                ["condition"] = new JsonObject { ["text"] = text, ["icon"] = $"//cdn.weatherapi.com/weather/64x64/{(isDay ? "day" : "night")}/{icon}.png", ["code"] = code },
+                ["condition"] = new JsonObject { ["text"] = text, ["icon"] = $"//cdn.weatherapi.com/weather/64x64/{(isDay ? "day" : "night")}/{icon}.png" },
                 ["wind_mph"] = Math.Round(wind / 1.609344, 1),
                 ["wind_kph"] = wind,
                 ["wind_degree"] = degree,
-                ["wind_dir"] = CompassPoints[(int)Math.Round(degree / 22.5) % 16],
-                ["pressure_mb"] = pressure,
-                ["pressure_in"] = Math.Round(pressure * 0.02953, 2),
                 ["precip_mm"] = precip,
-                ["precip_in"] = Math.Round(precip / 25.4, 2),
                 ["humidity"] = humidity,
                 ["cloud"] = cloud,
                 ["feelslike_c"] = feelsLike,
                 ["feelslike_f"] = Math.Round(feelsLike * 9 / 5 + 32, 1),
                 ["vis_km"] = visibility,
-                ["vis_miles"] = Math.Round(visibility / 1.609344),
                 ["uv"] = isDay ? Math.Round(D(place["uv"]) * Math.Sin(Math.PI * sinceSunrise / dayLength)) : 0,
                 ["gust_mph"] = Math.Round(gust / 1.609344, 1),
                 ["gust_kph"] = gust
@@ -262,38 +201,24 @@ namespace Web
         static string Clock(double hours) => DateTime.Today.AddMinutes((int)(Mod(hours, 24) * 60)).ToString("hh:mm tt", Invariant);
 
         // open-meteo forecast: 7 days of hours from today's midnight (this machine's clock), unix time,
-        // with the hourly variables asked for, of the nearest place.
+        // with the hourly variables asked for, of the nearest place; farther than NoDataKm there are no hours.
         static (int, string, string) Wind(NameValueCollection query)
         {
-            double lat = Number(query["latitude"]), lon = Number(query["longitude"]);
-            JsonNode place = Nearest(lat, lon);
+            JsonNode place = Near(Number(query["latitude"]), Number(query["longitude"]));
             string[] fields = (query["hourly"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries);
             string unknown = fields.FirstOrDefault(f => Unit(f) == null);
             if (unknown != null)
                 return Json(new JsonObject { ["error"] = true, ["reason"] = $"Cannot initialize ForecastVariable from invalid String value {unknown}." }, 400);
 
-            JsonObject[] hours = Enumerable.Range(0, 7 * 24).Select(hour => Weather(place, DateTime.Today.AddHours(hour))).ToArray();
-            var units = new JsonObject { ["time"] = "unixtime" };
-            var hourly = new JsonObject { ["time"] = new JsonArray(Enumerable.Range(0, 7 * 24).Select(hour => (JsonNode)new DateTimeOffset(DateTime.Today.AddHours(hour)).ToUnixTimeSeconds()).ToArray()) };
+            int count = place == null ? 0 : 7 * 24;
+            JsonObject[] hours = Enumerable.Range(0, count).Select(hour => Weather(place, DateTime.Today.AddHours(hour))).ToArray();
+            var hourly = new JsonObject { ["time"] = new JsonArray(Enumerable.Range(0, count).Select(hour => (JsonNode)new DateTimeOffset(DateTime.Today.AddHours(hour)).ToUnixTimeSeconds()).ToArray()) };
             foreach (string field in fields)
-            {
-                units[field] = Unit(field);
                 hourly[field] = new JsonArray(hours.Select(weather => (JsonNode)Math.Round(Hourly(field, weather), 1)).ToArray());
-            }
-            return Json(new JsonObject
-            {
-                ["latitude"] = lat,
-                ["longitude"] = lon,
-                ["generationtime_ms"] = 0.1,
-                ["utc_offset_seconds"] = 0,
-                ["timezone"] = "GMT",
-                ["timezone_abbreviation"] = "GMT",
-                ["elevation"] = 0.0,
-                ["hourly_units"] = units,
-                ["hourly"] = hourly
-            });
+            return Json(new JsonObject { ["hourly"] = hourly });
         }
 
+        // The hourly variables known here, with their units: another one is refused as open-meteo refuses it.
         static string Unit(string field) => field switch
         {
             "temperature_2m" => "°C",
@@ -354,8 +279,8 @@ namespace Web
         {
             if (lat == null || lon == null)
                 return "Which place do you mean? Please choose it first.";
-            JsonNode place = Nearest(lat.Value, lon.Value);
-            if (Km(lat.Value, lon.Value, D(place["lat"]), D(place["lon"])) > NoDataKm)
+            JsonNode place = Near(lat.Value, lon.Value);
+            if (place == null)
                 return $"I have no weather or no-fly data for {placeText}. Please choose another place.";
             JsonObject weather = Weather(place, DateTime.Now);
             double wind = (double)weather["wind_kph"], gust = (double)weather["gust_kph"];
@@ -439,12 +364,9 @@ namespace Web
                 var subArea = new JsonObject
                 {
                     ["color"] = (string)area["color"],
-                    ["height"] = (int)area["height"],
-                    ["level"] = (int)area["level"],
                     ["lat"] = D(area["lat"]),
                     ["lng"] = D(area["lng"]),
                     ["radius"] = polygon == null ? (int)area["radius"] : 0,
-                    ["shape"] = polygon == null ? 0 : 1,
                     ["polygon_points"] = polygon == null ? null : new JsonArray(polygon.DeepClone())
                 };
                 return (JsonNode)new JsonObject
@@ -452,39 +374,21 @@ namespace Web
                     ["area_id"] = (int)area["id"],
                     ["name"] = (string)area["name"],
                     ["type"] = (int)area["type"],
-                    ["shape"] = polygon == null ? 0 : 1,
                     ["lat"] = D(area["lat"]),
                     ["lng"] = D(area["lng"]),
                     ["radius"] = polygon == null ? (int)area["radius"] : 0,
                     ["level"] = (int)area["level"],
                     ["color"] = (string)area["color"],
-                    ["city"] = (string)area["city"],
-                    ["country"] = (string)area["country"],
                     ["address"] = (string)area["address"] ?? "",
                     ["description"] = (string)area["description"] ?? "",
                     ["url"] = (string)area["url"] ?? "",
                     ["phone"] = (string)area["phone"] ?? "",
                     ["faa_id"] = (string)area["faa_id"] ?? "",
                     ["iata"] = (string)area["iata"] ?? "",
-                    ["height"] = (int)area["height"],
                     ["sub_areas"] = new JsonArray(subArea)
                 };
             });
-            return new JsonObject { ["status"] = 0, ["extra"] = new JsonObject(), ["areas"] = new JsonArray(areas.ToArray()) };
-        }
-
-        static JsonObject Autocomplete(string input)
-        {
-            JsonNode[] places = Matching(input);
-            return new JsonObject
-            {
-                ["status"] = places.Length > 0 ? "OK" : "ZERO_RESULTS",
-                ["predictions"] = new JsonArray(places.Select(p => (JsonNode)new JsonObject
-                {
-                    ["description"] = $"{p["name"]}, {p["country"]}",
-                    ["place_id"] = "standin-" + Places.IndexOf(p)
-                }).ToArray())
-            };
+            return new JsonObject { ["areas"] = new JsonArray(areas.ToArray()) };
         }
 
         static JsonArray Search(string q, int limit) => new JsonArray(Matching(q).Take(limit).Select(p => (JsonNode)new JsonObject

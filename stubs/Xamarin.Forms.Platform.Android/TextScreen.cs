@@ -1,7 +1,6 @@
 // Stand-in for the phone's screen and touch: the text screen (DESIGN.md "The text screen"). Each command
 // runs on the main looper; the screen then waits for the app to settle and prints the page on top.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -58,7 +57,7 @@ namespace Xamarin.Forms.Platform.Android
             double seconds = 3;
             bool network = false;
             if (verb != "quit")
-                Settle(seconds, false);
+                Settle(seconds, false, false);
             switch (verb)
             {
                 case "screen":
@@ -85,7 +84,12 @@ namespace Xamarin.Forms.Platform.Android
                     break;
                 // A home-screen shortcut or a notification brings the app to the front, then it gets the tap.
                 case "shortcut":
-                    OnMain(() => { Foreground(false); Xamarin.Essentials.AppActions.Invoke(string.Join(" ", words)); });
+                    OnMain(() =>
+                    {
+                        try { Xamarin.Essentials.AppActions.Invoke(string.Join(" ", words)); }
+                        catch (ArgumentException) { throw new ScreenException($"the app has no shortcut \"{string.Join(" ", words)}\""); }
+                        Foreground(false);
+                    });
                     break;
                 case "notify":
                     var data = words.Select(word => word.Split(new[] { '=' }, 2)).ToDictionary(pair => pair[0], pair => (object)(pair.Length > 1 ? pair[1] : ""));
@@ -105,7 +109,7 @@ namespace Xamarin.Forms.Platform.Android
                     Print("? unknown command: " + verb);
                     break;
             }
-            Settle(seconds, network);
+            Settle(seconds, network, verb == "type");
             Print(OnMain(Render));
             lock (Output)
             {
@@ -146,10 +150,11 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         // Waits until the main looper (and, for wait, the network) has been quiet for a moment, at most seconds.
-        static void Settle(double seconds, bool network)
+        static void Settle(double seconds, bool network, bool typed)
         {
-            // wait also outlasts the short delays (Task.Delay) the app makes between steps.
-            var quiet = TimeSpan.FromMilliseconds(network ? 1500 : 150);
+            // wait also outlasts the short delays (Task.Delay) the app makes between steps; after typing,
+            // the delay before a search as you type.
+            var quiet = TimeSpan.FromMilliseconds(typed ? 1500 : network ? 300 : 150);
             var clock = System.Diagnostics.Stopwatch.StartNew();
             var quietSince = TimeSpan.Zero;
             while (clock.Elapsed.TotalSeconds < seconds)
@@ -254,8 +259,10 @@ namespace Xamarin.Forms.Platform.Android
                 lines.AddRange(map.Pins.Where(pin => pin.IsVisible).Select(pin => $"{indent}pin {Quote(pin.Label)} {pin.Position}"));
                 lines.AddRange(map.Polygons.Select((polygon, i) => $"{indent}polygon {i + 1}: {polygon.Positions.Count} points from {polygon.Positions.FirstOrDefault()} fill {polygon.FillColor.ToHex()} stroke {polygon.StrokeColor.ToHex()}{(polygon.IsClickable ? " (tap)" : "")}"));
                 lines.AddRange(map.Circles.Select(circle => $"{indent}circle {circle.Center} radius {circle.Radius.Meters:0} m fill {circle.FillColor.ToHex()} stroke {circle.StrokeColor.ToHex()}"));
+                if (MyLocationButton(map))
+                    lines.Add(indent + "MyLocationButton (tap)");
             }
-            if (element is ItemsView || element is ListView)
+            if (element is ItemsView)
             {
                 bool empty = true;
                 foreach (var item in Items(element))
@@ -265,9 +272,11 @@ namespace Xamarin.Forms.Platform.Android
                     Walk(item, "", itemLines, seen);
                     lines.AddRange(itemLines.Select((text, i) => indent + (i == 0 ? "- " : "  ") + text));
                 }
-                // With no items the list shows its EmptyView (a view) in their place.
-                if (empty && (element as ItemsView)?.EmptyView is View emptyView)
+                // With no items the list shows its EmptyView (a view or a text) in their place.
+                if (empty && ((ItemsView)element).EmptyView is View emptyView)
                     Walk(emptyView, indent, lines, seen);
+                else if (empty && ((ItemsView)element).EmptyView is string emptyText)
+                    lines.Add($"{indent}EmptyView {Quote(emptyText)}");
                 return;
             }
             foreach (var child in ((IElementController)element).LogicalChildren.OfType<View>().ToList())
@@ -278,8 +287,7 @@ namespace Xamarin.Forms.Platform.Android
         // they keep their state); a CarouselView shows its current item.
         static IEnumerable<View> Items(Element list)
         {
-            var source = (list as ItemsView)?.ItemsSource ?? (list as ListView)?.ItemsSource;
-            var items = (source ?? new object[0]).Cast<object>().ToList();
+            var items = (((ItemsView)list).ItemsSource ?? new object[0]).Cast<object>().ToList();
             if (list is CarouselView carousel)
             {
                 // What the carousel's renderer does: ScrollTo moves it to that item.
@@ -287,10 +295,7 @@ namespace Xamarin.Forms.Platform.Android
                     carousel.ScrollToRequested += (sender, e) => carousel.Position = e.Mode == ScrollToMode.Position ? e.Index : carousel.ItemsSource.Cast<object>().ToList().IndexOf(e.Item);
                 items = items.Skip(carousel.Position).Take(1).ToList();
             }
-            bool grouped = (list as GroupableItemsView)?.IsGrouped == true || (list as ListView)?.IsGroupingEnabled == true;
-            if (grouped)
-                items = items.SelectMany(group => new[] { group }.Concat(((IEnumerable)group).Cast<object>())).ToList();
-            var template = (list as ItemsView)?.ItemTemplate ?? (list as ListView)?.ItemTemplate;
+            var template = ((ItemsView)list).ItemTemplate;
             if (!ItemViews.TryGetValue(list, out var views))
             {
                 ItemViews.Add(list, views = new Dictionary<object, View>());
@@ -304,8 +309,7 @@ namespace Xamarin.Forms.Platform.Android
                 if (!views.TryGetValue(item, out var view))
                 {
                     var itemTemplate = template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template;
-                    var content = grouped && item is IEnumerable && !(item is string) ? null : itemTemplate?.CreateContent();
-                    view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = (content as TextCell)?.Text ?? item.ToString() };
+                    view = itemTemplate?.CreateContent() as View ?? new Label { Text = item.ToString() };
                     view.Parent = list;
                     view.BindingContext = item;
                     views[item] = view;
@@ -330,7 +334,6 @@ namespace Xamarin.Forms.Platform.Android
                     break;
                 case Entry _:
                 case Editor _:
-                case SearchBar _:
                     text = $"{head} {Quote((string)element.GetValue(InputView.TextProperty))}" + Placeholder(element);
                     break;
                 case Switch toggle:
@@ -341,9 +344,6 @@ namespace Xamarin.Forms.Platform.Android
                     break;
                 case Slider slider:
                     text = $"{head} {slider.Value:0.##} ({slider.Minimum:0.##}..{slider.Maximum:0.##})";
-                    break;
-                case Stepper stepper:
-                    text = $"{head} {stepper.Value:0.##} ({stepper.Minimum:0.##}..{stepper.Maximum:0.##})";
                     break;
                 case Picker picker:
                     text = $"{head} {Quote(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : picker.Title)} [{string.Join(" | ", picker.Items)}]";
@@ -357,9 +357,6 @@ namespace Xamarin.Forms.Platform.Android
                 case Image image:
                     text = $"{head} {Source(image.Source)}";
                     break;
-                case ImageButton imageButton:
-                    text = $"{head} {Source(imageButton.Source)}";
-                    break;
                 case WebView web:
                     text = $"{head} {(web.Source is UrlWebViewSource url ? url.Url : web.Source is HtmlWebViewSource html ? "html " + Quote(html.Html.Length > 80 ? html.Html.Substring(0, 80) + "..." : html.Html) : "")}";
                     break;
@@ -369,9 +366,8 @@ namespace Xamarin.Forms.Platform.Android
                 case CarouselView carousel:
                     text = $"{head} position {carousel.Position} of {(carousel.ItemsSource ?? new object[0]).Cast<object>().Count()}";
                     break;
-                case ItemsView _:
-                case ListView _:
-                    text = $"{head} {((element as ItemsView)?.ItemsSource ?? (element as ListView)?.ItemsSource ?? new object[0]).Cast<object>().Count()} items";
+                case ItemsView items:
+                    text = $"{head} {(items.ItemsSource ?? new object[0]).Cast<object>().Count()} items";
                     break;
                 case Page _:
                     text = null;
@@ -407,7 +403,7 @@ namespace Xamarin.Forms.Platform.Android
 
         static string Placeholder(Element element)
         {
-            string placeholder = (string)element.GetValue(element is SearchBar ? SearchBar.PlaceholderProperty : element is Entry ? Entry.PlaceholderProperty : Editor.PlaceholderProperty);
+            string placeholder = (string)element.GetValue(element is Entry ? Entry.PlaceholderProperty : Editor.PlaceholderProperty);
             return string.IsNullOrEmpty(placeholder) ? "" : $" placeholder {Quote(placeholder)}";
         }
 
@@ -463,17 +459,15 @@ namespace Xamarin.Forms.Platform.Android
                     Tap(all, seen);
                     break;
                 case "type":
-                    var (entry, text) = Find<View>(words, seen, e => e is Entry || e is Editor || e is SearchBar, "Entry, Editor or SearchBar");
+                    var (entry, text) = Find<View>(words, seen, e => e is Entry || e is Editor, "Entry or Editor");
                     entry.SetValue(InputView.TextProperty, text);
                     break;
                 case "enter":
-                    var (field, _) = Find<View>(words, seen, e => e is Entry || e is Editor || e is SearchBar, "Entry, Editor or SearchBar", whole: true);
+                    var (field, _) = Find<View>(words, seen, e => e is Entry || e is Editor, "Entry or Editor", whole: true);
                     if (field is Entry completed)
                         completed.SendCompleted();
-                    else if (field is Editor editor)
-                        editor.SendCompleted();
                     else
-                        ((ISearchBarController)field).OnSearchButtonPressed();
+                        ((Editor)field).SendCompleted();
                     break;
                 case "toggle":
                     var (flip, _) = Find<View>(words, seen, e => e is Switch || e is CheckBox, "Switch or CheckBox", whole: true);
@@ -483,7 +477,7 @@ namespace Xamarin.Forms.Platform.Android
                         ((CheckBox)flip).IsChecked = !((CheckBox)flip).IsChecked;
                     break;
                 case "set":
-                    var (control, value) = Find<View>(words, seen, e => e is Slider || e is Stepper || e is Picker || e is CarouselView || e is SegmentedControl, "Slider, Stepper, Picker, CarouselView or SegmentedControl");
+                    var (control, value) = Find<View>(words, seen, e => e is Slider || e is Picker || e is CarouselView || e is SegmentedControl, "Slider, Picker, CarouselView or SegmentedControl");
                     Set(control, value);
                     break;
                 case "map":
@@ -492,11 +486,19 @@ namespace Xamarin.Forms.Platform.Android
                     if (numbers.Count < 2 || numbers.Any(double.IsNaN))
                         throw new ScreenException("map <lat> <lon> [km]");
                     var center = new Position(numbers[0], numbers[1]);
-                    shownMap.MoveCameraByUser(numbers.Count > 2 ? MapSpan.FromCenterAndRadius(center, Distance.FromKilometers(numbers[2]))
-                        : new MapSpan(center, shownMap.Region.FarLeft.Latitude - shownMap.Region.NearLeft.Latitude, shownMap.Region.NearRight.Longitude - shownMap.Region.NearLeft.Longitude));
+                    if (numbers.Count > 2)
+                        shownMap.MoveCameraByUser(MapSpan.FromCenterAndRadius(center, Distance.FromKilometers(numbers[2])));
+                    else
+                        MoveKeepingZoom(shownMap, center);
                     break;
             }
         }
+
+        static void MoveKeepingZoom(Map map, Position center) =>
+            map.MoveCameraByUser(new MapSpan(center, map.Region.FarLeft.Latitude - map.Region.NearLeft.Latitude, map.Region.NearRight.Longitude - map.Region.NearLeft.Longitude));
+
+        // The map's own my-location button, shown while the app turns on both my location and the button.
+        static bool MyLocationButton(Map map) => map.MyLocationEnabled && map.UiSettings.MyLocationButtonEnabled;
 
         static void Answer(string text)
         {
@@ -597,6 +599,14 @@ namespace Xamarin.Forms.Platform.Android
                 polygon?.SendTap();
                 if (pin != null || polygon != null)
                     return;
+                // The native button moves the camera to the phone's last fix, if it has one, keeping the zoom.
+                if (MyLocationButton(map) && Same(label, "MyLocationButton"))
+                {
+                    var fix = Xamarin.Essentials.Geolocation.GetLastKnownLocationAsync().Result;
+                    if (fix != null)
+                        MoveKeepingZoom(map, new Position(fix.Latitude, fix.Longitude));
+                    return;
+                }
             }
             throw new ScreenException($"nothing to tap named or showing \"{label}\"");
         }
@@ -608,7 +618,7 @@ namespace Xamarin.Forms.Platform.Android
                 ((IMenuItemController)item).Activate();
             else if (element is Page page && tabs != null && tabs.Children.Contains(page))
                 tabs.CurrentPage = page;
-            else if (element is Button || element is ImageButton)
+            else if (element is Button)
             {
                 if (!((VisualElement)element).IsEnabled)
                     throw new ScreenException($"{element.GetType().Name} \"{Labels(element).LastOrDefault(t => t != null)}\" is disabled");
@@ -624,29 +634,18 @@ namespace Xamarin.Forms.Platform.Android
                         return true;
                     }
                     if (ItemOf.TryGetValue(target, out var listItem))
-                        return TapItem(target.Parent, listItem, target);
+                        return TapItem(target.Parent, listItem);
                 }
                 return false;
             }
             return true;
         }
 
-        static bool TapItem(Element list, object item, Element view)
+        static bool TapItem(Element list, object item)
         {
-            if (list is ListView listView)
-            {
-                listView.NotifyRowTapped(listView.ItemsSource.Cast<object>().ToList().IndexOf(item), view.Parent as Cell ?? new ViewCell { View = (View)view });
-                return true;
-            }
-            if (list is SelectableItemsView selectable && selectable.SelectionMode == SelectionMode.Single)
-                selectable.SelectedItem = item;
-            else if (list is SelectableItemsView multiple && multiple.SelectionMode == SelectionMode.Multiple)
-            {
-                if (!multiple.SelectedItems.Remove(item))
-                    multiple.SelectedItems.Add(item);
-            }
-            else
+            if (!(list is SelectableItemsView selectable) || selectable.SelectionMode != SelectionMode.Single)
                 return false;
+            selectable.SelectedItem = item;
             return true;
         }
 
@@ -660,7 +659,7 @@ namespace Xamarin.Forms.Platform.Android
                 string label = string.Join(" ", words.Take(count));
                 foreach (var element in seen.Where(kind))
                 {
-                    var texts = new[] { Name(element), (element as Entry)?.Placeholder, (element as Editor)?.Placeholder, (element as SearchBar)?.Placeholder, (element as Picker)?.Title, element.GetType().Name }
+                    var texts = new[] { Name(element), (element as Entry)?.Placeholder, (element as Editor)?.Placeholder, (element as Picker)?.Title, element.GetType().Name }
                         .Concat(((element.Parent as IElementController)?.LogicalChildren ?? Enumerable.Empty<Element>()).OfType<Label>().Select(LabelText));
                     if (texts.Any(text => Same(label, text)))
                         return ((T)element, string.Join(" ", words.Skip(count)));
@@ -678,9 +677,6 @@ namespace Xamarin.Forms.Platform.Android
             {
                 case Slider slider when isNumber:
                     slider.Value = number;
-                    break;
-                case Stepper stepper when isNumber:
-                    stepper.Value = number;
                     break;
                 case Picker picker:
                     int index = picker.Items.ToList().FindIndex(text => Same(value, text));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using static DroneAssist.Common.Enums;
-using DistanceUnits = DroneAssist.Common.Enums.DistanceUnits;
 using DroneAssist.Models;
 using DroneAssist.Models.Place;
 using Newtonsoft.Json;

@@ -17,14 +17,8 @@ namespace DroneAssist.Services
 
         public static void StartCompass()
         {
-            try
-            {
-                if (!Compass.IsMonitoring)
-                    Compass.Start(SensorSpeed.UI);
-            }
-            catch (FeatureNotSupportedException)
-            {
-            }
+            if (!Compass.IsMonitoring)
+                Compass.Start(SensorSpeed.UI);
         }
 
         public static void StopCompass()

@@ -52,8 +52,6 @@ namespace DroneAssist.ViewModels
 
         private void OnSendMessage()
         {
-            if (string.IsNullOrWhiteSpace(UserMessage))
-                return;
             Ask(UserMessage);
             UserMessage = string.Empty;
         }

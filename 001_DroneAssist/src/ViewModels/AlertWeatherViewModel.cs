@@ -9,7 +9,7 @@ namespace DroneAssist.ViewModels
     {
         public AlertWeatherViewModel(Alerts alerts)
         {
-            AlertList = alerts?.Alert ?? new List<Alert>();
+            AlertList = alerts.Alert;
             AlertTapCommand = new Command<Alert>(OnAlertTap);
         }
 

@@ -1,6 +1,5 @@
 using DroneAssist.Common;
 using static DroneAssist.Common.Enums;
-using DistanceUnits = DroneAssist.Common.Enums.DistanceUnits;
 using static DroneAssist.Consts;
 using DroneAssist.Helpers;
 using DroneAssist.Models;

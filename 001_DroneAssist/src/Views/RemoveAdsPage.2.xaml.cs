@@ -5,7 +5,6 @@ using DroneAssist.ViewModels;
 
 namespace DroneAssist.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class RemoveAdsPage : ContentPage
 {
 }

@@ -10,20 +10,9 @@ namespace DroneAssist.Models.Weather
     /// </summary>
     public class WeatherResponse
     {
-        public WeatherLocation location { get; set; }
         public Current current { get; set; }
         public Forecast forecast { get; set; }
         public Alerts Alerts { get; set; }
-    }
-
-    public class WeatherLocation
-    {
-        public string name { get; set; }
-        public string region { get; set; }
-        public string country { get; set; }
-        public double lat { get; set; }
-        public double lon { get; set; }
-        public string localtime { get; set; }
     }
 
     public class WeatherCondition
@@ -54,16 +43,6 @@ namespace DroneAssist.Models.Weather
 
     public class Hour : Current
     {
-        public long time_epoch { get; set; }
-        public string time { get; set; }
-    }
-
-    public class Day
-    {
-        public double maxtemp_c { get; set; }
-        public double mintemp_c { get; set; }
-        public double maxwind_kph { get; set; }
-        public WeatherCondition condition { get; set; }
     }
 
     public class Astro
@@ -86,8 +65,6 @@ namespace DroneAssist.Models.Weather
 
     public class Forecastday
     {
-        public string date { get; set; }
-        public Day day { get; set; }
         public Astro astro { get; set; }
         public List<Hour> hour { get; set; }
     }
