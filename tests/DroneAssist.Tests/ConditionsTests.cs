@@ -153,7 +153,7 @@ namespace DroneAssist.Tests
         {
             double gps = Number(screen, "SatelliteTitle");
             run("tap Satellites");
-            run("toggle GlonassSwitch");
+            run("toggle Glonass");
             run("back");
             double withGlonass = Number(run("wait 5"), "SatelliteTitle");
             run("tap Satellites");

@@ -43,7 +43,7 @@ namespace DroneAssist.Tests
 
         static string Source(Func<string, string> run, string source)
         {
-            run("tap SourceSelector");
+            run("tap \uF078");
             run("answer " + source);
             return run("wait 10");
         }
@@ -86,10 +86,10 @@ namespace DroneAssist.Tests
             OnMap(run =>
             {
                 Source(run, MapViewModel.DroneAssistNFZ);
-                run("tap FilterButton");
+                run("tap \uF0B0");
                 run("toggle " + Text("HelipadText"));
                 run("toggle " + Text("RestrictedZoneText"));
-                string map = run("tap CloseButton");
+                string map = run("tap \uF057");
                 Assert.DoesNotContain("Moscow City Helipad", map);
                 Assert.DoesNotContain("polygon", map);
             }, device: device);
@@ -109,7 +109,7 @@ namespace DroneAssist.Tests
             {
                 foreach (var type in new[] { "Satellite", "Hybrid", "Terrain", "Street" })
                 {
-                    run("tap MapTypeButton");
+                    run("tap \uF5FD");
                     Assert.Contains($"Map #WeatherMap {type.ToLowerInvariant()},", run("answer " + Text("MapType" + type)));
                 }
             });
@@ -137,7 +137,7 @@ namespace DroneAssist.Tests
         {
             OnMap(run =>
             {
-                string legend = run("tap LegendButton");
+                string legend = run("tap \uF129");
                 Assert.Contains("Label \"DJI No-fly zone Legend\"", legend);
                 Assert.Contains(Text("RecommendedZonesDescription"), legend);
                 Assert.DoesNotContain("DJI No-fly zone Legend", run("tap ModalityOverlay"));
@@ -149,7 +149,7 @@ namespace DroneAssist.Tests
         {
             OnMap(run =>
             {
-                run("tap SearchButton");
+                run("tap \uF002");
                 run("type PlaceSearchEntry London");
                 run("wait 10");
                 run("tap London");

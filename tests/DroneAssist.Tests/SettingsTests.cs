@@ -117,12 +117,12 @@ namespace DroneAssist.Tests
                 string list = run("tap ChooseDroneButton");
                 string chosen = run("tap DJI Air 3");
                 run("tap ChooseDroneButton");
-                run("tap ManualChoose");
+                run("tap " + Text("ManualChooseDroneTitle"));
                 Assert.Contains("> ChooseDronePage", run("answer Cancel"));
-                run("tap ManualChoose");
+                run("tap " + Text("ManualChooseDroneTitle"));
                 string empty = run("answer");
                 run("tap ChooseDroneButton");
-                run("tap ManualChoose");
+                run("tap " + Text("ManualChooseDroneTitle"));
                 string typed = run("answer Hexa 6");
                 run("quit");
                 var next = Settings(device);

@@ -43,8 +43,8 @@ namespace DroneAssist.Tests
                 run("type ItemTitle Props");
                 run("tap " + Text("PopUpAddButton"));
                 run("tap EditIcon");
-                run("tap MoveUp in " + Title(5));
-                run("tap Delete in " + Title(1));
+                run("tap \uF0D8 in " + Title(5));
+                run("tap \uF1F8 in " + Title(1));
                 run("answer " + Text("Yes"));
                 run("back");
                 run("quit");
@@ -76,14 +76,14 @@ namespace DroneAssist.Tests
                 Assert.Contains(Text("AIWelcomeMessage").Split('\n')[0], run("tap " + Text("AIAssistantText")));
                 run("tap " + Text("AIFlyWeather"));
                 Assert.Contains("In Moscow now:", run("wait 5"));
-                run("tap PlaceLine");
+                run("tap 55.7558, 37.6173");
                 run("type PlaceSearchEntry London");
                 run("wait 5");
                 run("tap London, City of London, Greater London, United Kingdom");
                 run("type " + Text("MessagePlaceHolder") + " weather?");
                 run("enter " + Text("MessagePlaceHolder"));
                 string london = run("wait 5");
-                string here = run("tap CurrentLocation");
+                string here = run("tap \uF124");
                 run("quit");
                 Assert.Contains("Label \"weather?\"", london);
                 Assert.Contains("In London now:", london);
