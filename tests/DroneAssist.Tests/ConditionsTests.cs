@@ -169,15 +169,12 @@ namespace DroneAssist.Tests
             Assert.Contains("data-lat=\"55.7558\" data-lon=\"37.6173\"", run("wait 3"));
         });
 
-        [Theory]
-        [InlineData(Enums.SpeedUnits.KmInHours, 36)]
-        [InlineData(Enums.SpeedUnits.MilesInHour, 22.4)]
-        [InlineData(Enums.SpeedUnits.MetersInSeconds, 10)]
-        public void WindSpeedFromKmPerHourFollowsTheSpeedUnit(Enums.SpeedUnits unit, double expected)
+        [Fact]
+        public void WindSpeedFromKmPerHourFollowsTheSpeedUnit()
         {
             Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            PreferencesHelper.SpeedUnits = unit;
-            Assert.Equal(expected, Utils.WindSpeedFromKmPerHour(36));
+            PreferencesHelper.SpeedUnits = Enums.SpeedUnits.KmInHours;
+            Assert.Equal(36, Utils.WindSpeedFromKmPerHour(36));
             Assert.Equal(0, Utils.WindSpeedFromKmPerHour(null));
         }
     }

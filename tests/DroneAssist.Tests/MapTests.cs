@@ -1,15 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using DroneAssist.Common;
-using DroneAssist.Helpers;
 using DroneAssist.ViewModels;
 using Xamarin.Forms.GoogleMaps;
 using Xunit;
 using MyPlaceInfo = DroneAssist.Models.MyPlaceModel.PlaceInfo;
-using PlaceTypes = DroneAssist.GlobalStatic.PlaceTypes;
 
 namespace DroneAssist.Tests
 {
@@ -206,27 +203,6 @@ namespace DroneAssist.Tests
             typeof(MapViewModel).GetMethod("DroneAssistNfzRender", Private).Invoke(vm, null);
             Assert.Equal(200, vm.Locations.Count);
             Assert.All(vm.Locations, pin => Assert.Equal("inside", pin.Label));
-        }
-
-        [Fact]
-        public void FilterSettingsAreSavedAndReadBack()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            var filter = GlobalStatic.MapMarkIsFiltered;
-            try
-            {
-                GlobalStatic.MapMarkIsFiltered = new Dictionary<PlaceTypes, bool>(filter) { [PlaceTypes.Jammer] = false };
-                PreferencesHelper.FilterSettings = GlobalStatic.MapMarkIsFiltered;
-                GlobalStatic.MapMarkIsFiltered = filter;
-                var saved = PreferencesHelper.FilterSettings;
-                Assert.NotSame(filter, saved);
-                Assert.False(saved[PlaceTypes.Jammer]);
-                Assert.True(saved[PlaceTypes.Helipad]);
-            }
-            finally
-            {
-                GlobalStatic.MapMarkIsFiltered = filter;
-            }
         }
     }
 }

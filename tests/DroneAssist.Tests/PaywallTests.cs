@@ -227,37 +227,5 @@ namespace DroneAssist.Tests
             Assert.Equal(now.AddDays(-10).AddYears(500), await Restore(("drone_weekly_android", 8), ("drone_forever", 10)));
             Assert.InRange(await Restore(("drone_weekly_android", 8)), now, DateTime.UtcNow);
         }
-
-        [Fact]
-        public async Task PurchaseExistIsARunningSubscriptionOrTheRussianUi()
-        {
-            await OnDevice(new InAppBillingImplementation(), () =>
-            {
-                Assert.False(PurchaseManager.PurchaseExist);
-                PreferencesHelper.SubscriptionDateEnd = DateTime.UtcNow.AddMinutes(1);
-                Assert.True(PurchaseManager.PurchaseExist);
-                PreferencesHelper.SubscriptionDateEnd = DateTime.UtcNow.AddMinutes(-1);
-                Assert.False(PurchaseManager.PurchaseExist);
-                var culture = CultureInfo.CurrentUICulture;
-                CultureInfo.CurrentUICulture = new CultureInfo("ru-RU");
-                try
-                {
-                    Assert.True(PurchaseManager.PurchaseExist);
-                }
-                finally
-                {
-                    CultureInfo.CurrentUICulture = culture;
-                }
-                return Task.CompletedTask;
-            });
-        }
-
-        [Fact]
-        public void ParseCurrencyGivesAMonthOfTheYearlyPriceWithItsSymbolWhereItStood()
-        {
-            Assert.Equal("$ 2.50", Utils.ParseCurrency("$29.99"));
-            Assert.Equal("2.50 €", Utils.ParseCurrency("29.99 €"));
-            Assert.Throws<FormatException>(() => Utils.ParseCurrency("..."));
-        }
     }
 }

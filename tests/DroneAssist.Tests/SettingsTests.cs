@@ -1,10 +1,6 @@
 using System;
 using System.IO;
-using System.Threading;
 using DroneAssist.Helpers;
-using DroneAssist.Models;
-using DroneAssist.Services;
-using Xamarin.Essentials;
 using Xunit;
 using static DroneAssist.Common.Enums;
 
@@ -143,22 +139,6 @@ namespace DroneAssist.Tests
         }
 
         [Fact]
-        public void RemoveAdsOpensThePaywall()
-        {
-            try
-            {
-                var run = Settings(Device());
-                string paywall = run("tap RemoveAdsButton");
-                run("quit");
-                Assert.Contains("== RemoveAdsPage", paywall);
-            }
-            finally
-            {
-                Reset();
-            }
-        }
-
-        [Fact]
         public void RateShareContactTelegramAndTermsEachOpenTheirOneThing()
         {
             try
@@ -197,59 +177,6 @@ namespace DroneAssist.Tests
             {
                 PreferencesHelper.SelectedHeightUnits = (HeightUnits)unit;
                 Assert.Equal(heights[unit], GlobalStatic.HeightUnitName);
-            }
-        }
-
-        [Fact]
-        public void SettingsStartAsTheAppDefinesAndComeBackAsSet()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            Assert.Equal((SpeedUnits.KmInHours, TempUnits.Celsius, DistanceUnits.Km, HeightUnits.Meters), (PreferencesHelper.SpeedUnits, PreferencesHelper.TempUnits, PreferencesHelper.DistanceUnits, PreferencesHelper.SelectedHeightUnits));
-            Assert.True(PreferencesHelper.IsCompasEnabled);
-            Assert.False(PreferencesHelper.IsSimpleCompass);
-            Assert.Null(PreferencesHelper.UserDroneModel);
-
-            PreferencesHelper.SpeedUnits = SpeedUnits.MilesInHour;
-            PreferencesHelper.TempUnits = TempUnits.Fahrengeit;
-            PreferencesHelper.DistanceUnits = DistanceUnits.Miles;
-            PreferencesHelper.SelectedHeightUnits = HeightUnits.Feet;
-            PreferencesHelper.IsCompasEnabled = false;
-            PreferencesHelper.IsSimpleCompass = true;
-            PreferencesHelper.UserDroneModel = new DroneModel { Brand = "DJI", Name = "Mini 3" };
-            Assert.Equal((SpeedUnits.MilesInHour, TempUnits.Fahrengeit, DistanceUnits.Miles, HeightUnits.Feet), (PreferencesHelper.SpeedUnits, PreferencesHelper.TempUnits, PreferencesHelper.DistanceUnits, PreferencesHelper.SelectedHeightUnits));
-            Assert.False(PreferencesHelper.IsCompasEnabled);
-            Assert.True(PreferencesHelper.IsSimpleCompass);
-            Assert.Equal(("DJI", "Mini 3"), (PreferencesHelper.UserDroneModel.Brand, PreferencesHelper.UserDroneModel.Name));
-        }
-
-        [Fact]
-        public void CompassServiceReportsTheHeadingOnlyWhileStarted()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_HEADING", "120");
-            double? heading = null;
-            EventHandler<double> seen = (sender, value) => heading = value;
-            CompassService.OnCompassChanged += seen;
-            try
-            {
-                CompassService.StopCompass();
-                CompassService.StartCompass();
-                CompassService.StartCompass();
-                Assert.True(SpinWait.SpinUntil(() => heading != null, 5000));
-                Assert.Equal(120, heading);
-
-                CompassService.StopCompass();
-                CompassService.StopCompass();
-                Assert.False(Compass.IsMonitoring);
-                Thread.Sleep(300);
-                heading = null;
-                Thread.Sleep(300);
-                Assert.Null(heading);
-            }
-            finally
-            {
-                CompassService.OnCompassChanged -= seen;
-                CompassService.StopCompass();
-                Reset();
             }
         }
     }

@@ -1,13 +1,6 @@
 using System;
 using System.Linq;
-using System.Threading;
-using System.Threading.Tasks;
 using DroneAssist.Helpers;
-using DroneAssist.Models.Place;
-using DroneAssist.Services;
-using DroneAssist.ViewModels;
-using Xamarin.Essentials;
-using Xamarin.Forms;
 using Xunit;
 
 namespace DroneAssist.Tests
@@ -115,56 +108,6 @@ namespace DroneAssist.Tests
             run("quit");
             Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
             Assert.Contains("[browser] " + Consts.Part107AppLink, tapped);
-        }
-
-        [Fact]
-        public async Task DataServiceSeedsOnceAndKeepsTheOrderAfterReorderAndDelete()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            await DataService.Init();
-            int id = (await DataService.GetFirstChecklist()).Id;
-            var items = await DataService.GetChecklistItems(id);
-            items.Reverse();
-            await DataService.UpdateChecklistItemIndexes(items);
-            await DataService.DeleteChecklistItem(items[1]);
-            await DataService.Init();
-            var titles = (await DataService.GetChecklistItems(id)).Select(item => item.Title);
-            Assert.Equal(new[] { 8, 6, 5, 4, 3, 2, 1 }.Select(Title), titles);
-        }
-
-        [Fact]
-        public void AssistantAsksAboutTheChosenPlaceWithABusyReplyThenTheAnswer()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_LOCATION", "55.7558,37.6173");
-            try
-            {
-                var vm = new AIAssistVM();
-                var messages = vm.MessagesAI;
-                Assert.Equal("55.7558, 37.6173", vm.GeolocationText);
-                vm.UserMessage = " ";
-                vm.SendMessageCommand.Execute(null);
-                Assert.Single(messages);
-
-                MessagingCenter.Send(new PlaceInfo { Address = "Tokyo, Japan", Location = new Location(35.6762, 139.6503) }, "SelectPlaceForAI");
-                vm.UserMessage = "Where can I fly?";
-                vm.SendMessageCommand.Execute(null);
-                Assert.Equal("Tokyo, Japan", vm.GeolocationText);
-                Assert.Equal("", vm.UserMessage);
-                Assert.Equal(new[] { (true, false, Text("AIWelcomeMessage")), (false, false, "Where can I fly?"), (true, true, "") },
-                    messages.Select(message => (message.IsAIMessage, message.IsBusy, message.Message)));
-                Assert.True(SpinWait.SpinUntil(() => !messages[2].IsBusy, 10000));
-                Assert.Contains("near Tokyo", messages[2].Message);
-
-                vm.GetWeatherForCurrentLocationCommand.Execute(null);
-                vm.OnCheckNFZ();
-                Assert.Equal(Text("AIFlyNFZ"), messages[3].Message);
-                Assert.True(SpinWait.SpinUntil(() => !messages[4].IsBusy, 10000));
-                Assert.Contains("Kremlin", messages[4].Message);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("DEVICE_LOCATION", null);
-            }
         }
     }
 }

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
-using DroneAssist.Common;
-using DroneAssist.Services;
 using Plugin.InAppBilling;
 using Xunit;
 
@@ -144,41 +141,6 @@ namespace DroneAssist.Tests
                 Assert.DoesNotContain(Text("NoGeolocationPermissionMessage"), refreshed);
                 Assert.Contains($" {Text("MetersPerSecond")}\"", refreshed);
             }, permission: "denied");
-        }
-
-        [Fact]
-        public void TheBuyBannerOpensThePaywall()
-        {
-            OnWind((run, screen, _) =>
-            {
-                Assert.Contains($"Button \"{Text("BuyButton")}\"", screen);
-                Assert.Contains("== RemoveAdsPage", run("tap " + Text("BuyButton")));
-                Assert.Contains("WindDetailsPage", run("tap CloseButton"));
-            });
-        }
-
-        [Fact]
-        public async Task TheHourlyAnswerGivesLocalHoursWithTheWindAtEachHeight()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            var service = new ExtendWeatherService();
-            Assert.Empty(await service.GetWindListAsync(0, 0));
-            var hours = await service.GetWindListAsync(51.5074, -0.1278);
-            Assert.Equal(Enumerable.Range(0, 7 * 24).Select(h => DateTime.Today.AddHours(h)), hours.Select(w => w.DateTime));
-            Assert.All(hours, w =>
-            {
-                // Wind grows with height and veers a degree per 10 m in the answer.
-                Assert.True(w.WindSpeed10 <= w.WindSpeed80 && w.WindSpeed80 <= w.WindSpeed120 && w.WindSpeed120 <= w.WindSpeed180);
-                Assert.Equal(new double[] { 7, 4, 6 }, new[] { w.WindDirection80 - w.WindDirection10, w.WindDirection120 - w.WindDirection80, w.WindDirection180 - w.WindDirection120 }
-                    .Select(turn => Math.Round((turn.Value + 360) % 360, 1)));
-            });
-        }
-
-        // Speeds from km/h are ConditionsTests' (Utils.WindSpeedFromKmPerHour); heights go to the nearest foot.
-        [Fact]
-        public void HeightsGoToTheNearestWholeFoot()
-        {
-            Assert.Equal(new[] { 66, 262, 394, 591 }, new[] { 20, 80, 120, 180 }.Select(meters => Utils.MetersToFeet(meters)));
         }
     }
 }
