@@ -1,8 +1,10 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Net.Http;
 using System.Reflection;
 using System.Runtime.Loader;
+using System.Text.Json;
 using Xunit;
 
 // Sessions set process-wide environment variables (DEVICE_DATA): one test at a time.
@@ -28,6 +30,17 @@ namespace DroneAssist.Tests
         {
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("HTTPS_PROXY")))
                 System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy("http://127.0.0.1:9");
+        }
+
+        /// <summary>
+        /// The JSON answer of the web (tests/run's web stand-in, through HTTPS_PROXY) to a GET of that URL, or
+        /// to a POST with no body, as the app asks.
+        /// </summary>
+        public static JsonElement WebAnswer(string url, bool post = false)
+        {
+            using var client = new HttpClient();
+            var response = post ? client.PostAsync(url, null).Result : client.GetAsync(url).Result;
+            return JsonDocument.Parse(response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result).RootElement;
         }
 
         public static string NewDeviceData() => Directory.CreateTempSubdirectory("droneassist-device-").FullName;
