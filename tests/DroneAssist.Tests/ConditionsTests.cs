@@ -81,16 +81,18 @@ namespace DroneAssist.Tests
                     var days = Enumerable.Range(1, 4).Select(i => Text(names[(int)DateTime.Now.AddDays(i).DayOfWeek]));
                     Assert.Contains($"#DaySelector [{Text("NowText")}] | {string.Join(" | ", days)}", screen);
 
+                    // The Kp index of the space-weather answer for that day and hour.
+                    var kp = AppSession.WebAnswer("https://dronedata.example:8890/api/SpaceWeather?latitude=55.7558&longitude=37.6173&altitude=1&elevationRadius=0", post: true).GetProperty("kpIndex");
                     screen = run("set HourSlider 3");
                     Assert.Contains("Label \"03:00\"", screen);
-                    Assert.Equal(2.67, Number(screen, "KPIndex"));
+                    Assert.Equal(kp[0][3].GetProperty("kpIndex").GetDouble(), Number(screen, "KPIndex"));
                     Assert.Contains("== RemoveAdsPage", run("set DaySelector 1"));
                     run("tap RestoreButton");
                     run("answer OK");
                     run("tap CloseButton");
                     screen = run("set DaySelector 1");
                     Assert.Contains($"| [{days.First()}] |", screen);
-                    Assert.Equal(4.67, Number(screen, "KPIndex"));
+                    Assert.Equal(kp[1][3].GetProperty("kpIndex").GetDouble(), Number(screen, "KPIndex"));
                 });
             }
             finally

@@ -2,8 +2,11 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json;
+using System.Text.RegularExpressions;
 using DroneAssist.Common;
 using DroneAssist.ViewModels;
+using PolylinerNet;
 using Xamarin.Forms.GoogleMaps;
 using Xunit;
 using MyPlaceInfo = DroneAssist.Models.MyPlaceModel.PlaceInfo;
@@ -45,6 +48,19 @@ namespace DroneAssist.Tests
             return run("wait 10");
         }
 
+        // How the map draws the DJI area of that name in the answer to the app's request around lat,lon: its
+        // polygon ([lng, lat] points) or its circle, in the area's colour.
+        static string DjiShape(double lat, double lon, string name)
+        {
+            var area = AppSession.WebAnswer(FormattableString.Invariant($"https://www-api.dji.com/ru/api/geo/areas?lng={lon}&lat={lat}&search_radius=100000&drone=phantom-4-pro&level=1,2,3,4,5,6,7&zones_mode=total"))
+                .GetProperty("areas").EnumerateArray().Single(a => a.GetProperty("name").GetString() == name).GetProperty("sub_areas")[0];
+            string colour = area.GetProperty("color").GetString().TrimStart('#');
+            string shape = area.TryGetProperty("polygon_points", out var polygons) && polygons.ValueKind == JsonValueKind.Array
+                ? $"{polygons[0].GetArrayLength()} points from {new Position(polygons[0][0][1].GetDouble(), polygons[0][0][0].GetDouble())}"
+                : $"circle {new Position(area.GetProperty("lat").GetDouble(), area.GetProperty("lng").GetDouble())} radius {area.GetProperty("radius").GetDouble():0} m";
+            return $"{shape} fill #4C{colour} stroke #FF{colour}";
+        }
+
         [Fact]
         public void DjiZonesAroundTheCameraAreDrawnInTheirColoursAndPanningLoadsMore()
         {
@@ -52,11 +68,10 @@ namespace DroneAssist.Tests
             {
                 string screen = run("screen");
                 Assert.Contains(MoscowRegion, screen);
-                // DJI polygon points are [lng, lat]: the Kremlin starts at 55.756 N, 37.608 E.
-                Assert.Contains("5 points from 55.756,37.608 fill #4CDE4329 stroke #FFDE4329 (tap)", screen);
-                Assert.Contains("circle 55.749,37.54 radius 1000 m fill #4CFFCC00 stroke #FFFFCC00", screen);
+                Assert.Contains(DjiShape(55.7558, 37.6173, "Moscow Kremlin") + " (tap)", screen);
+                Assert.Contains(DjiShape(55.7558, 37.6173, "Moscow City Helipad"), screen);
                 run("map 40.7128 -74.006 30");
-                Assert.Contains("circle 40.7769,-73.874 radius 5000 m fill #4C1088F2 stroke #FF1088F2", run("wait 10"));
+                Assert.Contains(DjiShape(40.7128, -74.006, "LaGuardia Airport"), run("wait 10"));
             });
         }
 
@@ -66,13 +81,17 @@ namespace DroneAssist.Tests
             OnMap(run =>
             {
                 string own = Source(run, MapViewModel.DroneAssistNFZ);
-                Assert.Contains("pin \"Red Square\" 55.7539,37.6208", own);
+                // The places of the app's own server: a pin at each place, a restricted zone drawn from its polyline.
+                var places = AppSession.WebAnswer("http://203.0.113.10:22222/api/places").EnumerateArray().ToList();
+                var redSquare = places.Single(p => p.GetProperty("name").GetString() == "Red Square");
+                var kremlin = new Polyliner().Decode(places.Single(p => p.GetProperty("name").GetString() == "Kremlin").GetProperty("polyline").GetString());
+                Assert.Contains($"pin \"Red Square\" {new Position(redSquare.GetProperty("lat").GetDouble(), redSquare.GetProperty("lon").GetDouble())}", own);
                 Assert.DoesNotContain("Sheremetyevo", own);
-                Assert.Contains("polygon 1: 4 points from 55.756,37.608 fill #33FF0000 stroke #FFFF0000", own);
+                Assert.Contains($"polygon 1: {kremlin.Count} points from {new Position(kremlin[0].Latitude, kremlin[0].Longitude)} fill #33FF0000 stroke #FFFF0000", own);
                 Assert.DoesNotContain("polygon 2", own);
                 string dji = Source(run, MapViewModel.DJINFZ);
                 Assert.DoesNotContain("pin ", dji);
-                Assert.Contains("polygon 2: 5 points from 55.756,37.608", dji);
+                Assert.Contains(DjiShape(55.7558, 37.6173, "Moscow Kremlin"), dji);
             });
         }
 
@@ -151,8 +170,13 @@ namespace DroneAssist.Tests
                 run("wait 10");
                 run("tap London");
                 string map = run("wait 10");
-                Assert.Contains("region 51.41757,-0.27213 .. 51.59723,0.01653", map);
-                Assert.Contains("circle 51.47,-0.4543", map);
+                // The camera centres on the place the search answered and the DJI areas around it are drawn.
+                var london = AppSession.WebAnswer("https://nominatim.openstreetmap.org/search?q=London&format=jsonv2&limit=20")[0];
+                double lat = double.Parse(london.GetProperty("lat").GetString(), CultureInfo.InvariantCulture), lon = double.Parse(london.GetProperty("lon").GetString(), CultureInfo.InvariantCulture);
+                var region = Regex.Match(map, @"region (-?[\d.]+),(-?[\d.]+) \.\. (-?[\d.]+),(-?[\d.]+)").Groups.Cast<Group>().Skip(1).Select(g => double.Parse(g.Value, CultureInfo.InvariantCulture)).ToArray();
+                Assert.Equal(lat, (region[0] + region[2]) / 2, 4);
+                Assert.Equal(lon, (region[1] + region[3]) / 2, 4);
+                Assert.Contains(DjiShape(lat, lon, "Heathrow Airport"), map);
             });
         }
 
