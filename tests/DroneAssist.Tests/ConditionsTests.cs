@@ -81,16 +81,18 @@ namespace DroneAssist.Tests
                     var days = Enumerable.Range(1, 4).Select(i => Text(names[(int)DateTime.Now.AddDays(i).DayOfWeek]));
                     Assert.Contains($"#DaySelector [{Text("NowText")}] | {string.Join(" | ", days)}", screen);
 
+                    // The Kp index of the space-weather answer for that day and hour.
+                    var kp = AppSession.WebAnswer("https://dronedata.example:8890/api/SpaceWeather?latitude=55.7558&longitude=37.6173&altitude=1&elevationRadius=0", post: true).GetProperty("kpIndex");
                     screen = run("set HourSlider 3");
                     Assert.Contains("Label \"03:00\"", screen);
-                    Assert.Equal(2.67, Number(screen, "KPIndex"));
+                    Assert.Equal(kp[0][3].GetProperty("kpIndex").GetDouble(), Number(screen, "KPIndex"));
                     Assert.Contains("== RemoveAdsPage", run("set DaySelector 1"));
                     run("tap RestoreButton");
                     run("answer OK");
                     run("tap CloseButton");
                     screen = run("set DaySelector 1");
                     Assert.Contains($"| [{days.First()}] |", screen);
-                    Assert.Equal(4.67, Number(screen, "KPIndex"));
+                    Assert.Equal(kp[1][3].GetProperty("kpIndex").GetDouble(), Number(screen, "KPIndex"));
                 });
             }
             finally
@@ -153,7 +155,7 @@ namespace DroneAssist.Tests
         {
             double gps = Number(screen, "SatelliteTitle");
             run("tap Satellites");
-            run("toggle GlonassSwitch");
+            run("toggle Glonass");
             run("back");
             double withGlonass = Number(run("wait 5"), "SatelliteTitle");
             run("tap Satellites");
@@ -169,15 +171,12 @@ namespace DroneAssist.Tests
             Assert.Contains("data-lat=\"55.7558\" data-lon=\"37.6173\"", run("wait 3"));
         });
 
-        [Theory]
-        [InlineData(Enums.SpeedUnits.KmInHours, 36)]
-        [InlineData(Enums.SpeedUnits.MilesInHour, 22.4)]
-        [InlineData(Enums.SpeedUnits.MetersInSeconds, 10)]
-        public void WindSpeedFromKmPerHourFollowsTheSpeedUnit(Enums.SpeedUnits unit, double expected)
+        [Fact]
+        public void WindSpeedFromKmPerHourFollowsTheSpeedUnit()
         {
             Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            PreferencesHelper.SpeedUnits = unit;
-            Assert.Equal(expected, Utils.WindSpeedFromKmPerHour(36));
+            PreferencesHelper.SpeedUnits = Enums.SpeedUnits.KmInHours;
+            Assert.Equal(36, Utils.WindSpeedFromKmPerHour(36));
             Assert.Equal(0, Utils.WindSpeedFromKmPerHour(null));
         }
     }

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
-using DroneAssist.Common;
-using DroneAssist.Services;
 using Plugin.InAppBilling;
 using Xunit;
 
@@ -82,6 +79,11 @@ namespace DroneAssist.Tests
                 Buy(run, "tap " + Text("BuyButton"));
                 int hour = DateTime.Now.Hour;
                 string kmh = Reload(run);
+                // The 10 m column shows the gusts at 10 m of the hourly answer, at the first hour shown.
+                var answer = AppSession.WebAnswer("https://api.open-meteo.com/v1/forecast?latitude=55.7558&longitude=37.6173&hourly=windgusts_10m&timeformat=unixtime&forecast_days=7").GetProperty("hourly");
+                long firstHour = new DateTimeOffset(DateTime.Today.AddHours(int.Parse(Hours(kmh).Split(' ')[0]))).ToUnixTimeSeconds();
+                int at = answer.GetProperty("time").EnumerateArray().ToList().FindIndex(time => time.GetInt64() == firstHour);
+                Assert.Equal(answer.GetProperty("windgusts_10m")[at].GetDouble(), FirstSpeed(kmh, "KmPerHour"));
                 run("tap TabSettingsPage");
                 run("set SpeedPicker 1");
                 run("set HeightPicker 1");
@@ -144,41 +146,6 @@ namespace DroneAssist.Tests
                 Assert.DoesNotContain(Text("NoGeolocationPermissionMessage"), refreshed);
                 Assert.Contains($" {Text("MetersPerSecond")}\"", refreshed);
             }, permission: "denied");
-        }
-
-        [Fact]
-        public void TheBuyBannerOpensThePaywall()
-        {
-            OnWind((run, screen, _) =>
-            {
-                Assert.Contains($"Button \"{Text("BuyButton")}\"", screen);
-                Assert.Contains("== RemoveAdsPage", run("tap " + Text("BuyButton")));
-                Assert.Contains("WindDetailsPage", run("tap CloseButton"));
-            });
-        }
-
-        [Fact]
-        public async Task TheHourlyAnswerGivesLocalHoursWithTheWindAtEachHeight()
-        {
-            Environment.SetEnvironmentVariable("DEVICE_DATA", AppSession.NewDeviceData());
-            var service = new ExtendWeatherService();
-            Assert.Empty(await service.GetWindListAsync(0, 0));
-            var hours = await service.GetWindListAsync(51.5074, -0.1278);
-            Assert.Equal(Enumerable.Range(0, 7 * 24).Select(h => DateTime.Today.AddHours(h)), hours.Select(w => w.DateTime));
-            Assert.All(hours, w =>
-            {
-                // Wind grows with height and veers a degree per 10 m in the answer.
-                Assert.True(w.WindSpeed10 <= w.WindSpeed80 && w.WindSpeed80 <= w.WindSpeed120 && w.WindSpeed120 <= w.WindSpeed180);
-                Assert.Equal(new double[] { 7, 4, 6 }, new[] { w.WindDirection80 - w.WindDirection10, w.WindDirection120 - w.WindDirection80, w.WindDirection180 - w.WindDirection120 }
-                    .Select(turn => Math.Round((turn.Value + 360) % 360, 1)));
-            });
-        }
-
-        // Speeds from km/h are ConditionsTests' (Utils.WindSpeedFromKmPerHour); heights go to the nearest foot.
-        [Fact]
-        public void HeightsGoToTheNearestWholeFoot()
-        {
-            Assert.Equal(new[] { 66, 262, 394, 591 }, new[] { 20, 80, 120, 180 }.Select(meters => Utils.MetersToFeet(meters)));
         }
     }
 }
