@@ -48,7 +48,6 @@ namespace DroneAssist.Tests
         public static Func<string, string> Start(string deviceData = null)
         {
             Environment.SetEnvironmentVariable("DEVICE_DATA", deviceData ?? NewDeviceData());
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
             var launcher = new SessionContext().LoadFromAssemblyName(new AssemblyName("Launcher"));
             return (Func<string, string>)launcher.GetType("Launcher.Program").GetMethod("Boot").Invoke(null, null);
         }

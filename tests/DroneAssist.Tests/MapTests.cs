@@ -82,7 +82,7 @@ namespace DroneAssist.Tests
             {
                 string own = Source(run, MapViewModel.DroneAssistNFZ);
                 // The places of the app's own server: a pin at each place, a restricted zone drawn from its polyline.
-                var places = AppSession.WebAnswer("http://203.0.113.10:22222/api/places").EnumerateArray().ToList();
+                var places = AppSession.WebAnswer("https://dronedata.example:8890/api/nfz").EnumerateArray().ToList();
                 var redSquare = places.Single(p => p.GetProperty("name").GetString() == "Red Square");
                 var kremlin = new Polyliner().Decode(places.Single(p => p.GetProperty("name").GetString() == "Kremlin").GetProperty("polyline").GetString());
                 Assert.Contains($"pin \"Red Square\" {new Position(redSquare.GetProperty("lat").GetDouble(), redSquare.GetProperty("lon").GetDouble())}", own);
@@ -181,6 +181,22 @@ namespace DroneAssist.Tests
         }
 
         [Fact]
+        public void TheMapsOwnMyLocationButtonBringsTheCameraBackAndItsZonesLoad()
+        {
+            // The user looks at London, then the phone is in New York: the button goes there, keeping the zoom.
+            OnMap(run =>
+            {
+                run("map 51.5074 -0.1278");
+                Assert.DoesNotContain(DjiShape(40.7128, -74.006, "LaGuardia Airport"), run("wait 10"));
+                Environment.SetEnvironmentVariable("DEVICE_LOCATION", "40.7128,-74.006");
+                run("tap MyLocationButton");
+                string screen = run("wait 10");
+                Assert.Contains("region 40.62297,-74.16564 .. 40.80263,-73.84636", screen);
+                Assert.Contains(DjiShape(40.7128, -74.006, "LaGuardia Airport"), screen);
+            });
+        }
+
+        [Fact]
         public void MyPositionWithoutLocationOrPermission()
         {
             // Location services off: the app takes 0,0 and loads the zones there.
@@ -191,6 +207,7 @@ namespace DroneAssist.Tests
                 string screen = run("screen");
                 Assert.Contains("region 41.715,12.315 .. 42.065,12.665", screen);
                 Assert.DoesNotContain("polygon", screen);
+                Assert.DoesNotContain("MyLocationButton", screen);
             }, permission: "denied");
         }
 
