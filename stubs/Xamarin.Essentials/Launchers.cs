@@ -109,13 +109,15 @@ namespace Xamarin.Essentials
 
         /// <summary>
         /// Stand-in only: the user picks the app shortcut <paramref name="id"/> on the home screen
-        /// (the text screen's `shortcut id`). OnAppAction is raised on the main thread.
+        /// (the text screen's `shortcut id`). OnAppAction is raised on the main thread; false when the app
+        /// has no such shortcut.
         /// </summary>
-        public static void Invoke(string id)
+        public static bool Invoke(string id)
         {
-            var action = _actions.FirstOrDefault(a => a.Id == id)
-                ?? throw new ArgumentException("The app has no shortcut " + id, nameof(id));
-            MainThread.BeginInvokeOnMainThread(() => OnAppAction?.Invoke(null, new AppActionEventArgs(action)));
+            var action = _actions.FirstOrDefault(a => a.Id == id);
+            if (action != null)
+                MainThread.BeginInvokeOnMainThread(() => OnAppAction?.Invoke(null, new AppActionEventArgs(action)));
+            return action != null;
         }
     }
 }

@@ -86,8 +86,8 @@ namespace Xamarin.Forms.Platform.Android
                 case "shortcut":
                     OnMain(() =>
                     {
-                        try { Xamarin.Essentials.AppActions.Invoke(string.Join(" ", words)); }
-                        catch (ArgumentException) { throw new ScreenException($"the app has no shortcut \"{string.Join(" ", words)}\""); }
+                        if (!Xamarin.Essentials.AppActions.Invoke(string.Join(" ", words)))
+                            throw new ScreenException($"the app has no shortcut \"{string.Join(" ", words)}\"");
                         Foreground(false);
                     });
                     break;
