@@ -49,7 +49,9 @@ namespace Launcher
                             Interlocked.Decrement(ref requests);
                     }), name => name.StartsWith("System.Net.Http.HttpRequestOut"));
             }));
-            TextScreen.NetworkBusy = () => Volatile.Read(ref requests) > 0;
+            // Busy while a request is out or work is queued for the thread pool (a reply's continuation waits
+            // there, for a while when the pool is short of threads).
+            TextScreen.NetworkBusy = () => Volatile.Read(ref requests) > 0 || ThreadPool.PendingWorkItemCount > 0;
             // The phone's language is en-US whatever this machine's locale: ru-RU changes what the app unlocks.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
             TextScreen.Start();
