@@ -89,10 +89,8 @@ namespace Web
             return 12742 * Math.Asin(Math.Sqrt(a));
         }
 
-        static JsonNode Nearest(double lat, double lon) => Places.MinBy(p => Km(lat, lon, D(p["lat"]), D(p["lon"])));
-
         // The nearest place, or null when it is farther than NoDataKm: there is no data there.
-        static JsonNode Near(double lat, double lon) => Nearest(lat, lon) is JsonNode place && Km(lat, lon, D(place["lat"]), D(place["lon"])) <= NoDataKm ? place : null;
+        static JsonNode Near(double lat, double lon) => Places.MinBy(p => Km(lat, lon, D(p["lat"]), D(p["lon"]))) is JsonNode place && Km(lat, lon, D(place["lat"]), D(place["lon"])) <= NoDataKm ? place : null;
 
         static string PlaceName(JsonNode place) => $"{place["name"]}, {place["region"]}, {place["country"]}";
 

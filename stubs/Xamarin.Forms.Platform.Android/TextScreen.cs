@@ -149,7 +149,8 @@ namespace Xamarin.Forms.Platform.Android
             Activity.MoveToForeground();
         }
 
-        // Waits until the main looper (and, for wait, the network) has been quiet for a moment, at most seconds.
+        // Waits until the main looper (and, for wait, the network and the work queued behind it) has been quiet
+        // for a moment, at most seconds.
         static void Settle(double seconds, bool network, bool typed)
         {
             // wait also outlasts the short delays (Task.Delay) the app makes between steps; after typing,
