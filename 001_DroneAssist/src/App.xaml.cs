@@ -104,8 +104,8 @@ namespace DroneAssist
                 // The event is tracked before composing, so it counts even when no mail client
                 // opens.
                 Consts.TrackEvent("shortcut_feedback");
-                // Every failure from Email.ComposeAsync is swallowed, so the shortcut never shows
-                // an error.
+                // Every failure from Email.ComposeAsync is caught (an unexpected one is reported),
+                // so the shortcut never shows an error.
                 try
                 {
                     var message = new EmailMessage
@@ -119,9 +119,9 @@ namespace DroneAssist
                 {
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Consts.AnalyticsService.ReportError(ex);
                 }
             });
         }

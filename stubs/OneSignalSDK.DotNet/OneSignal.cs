@@ -1,5 +1,6 @@
 // Stand-in for OneSignalSDK.DotNet: push notifications. The phone grants the permission; the text
-// screen's `notify key=value` stands in for the user tapping a notification (Notifications.Click).
+// screen's `notify key=value` stands in for the user tapping a notification (Notifications.Click); a
+// bare `notify` is one that carries no data (AdditionalData null).
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

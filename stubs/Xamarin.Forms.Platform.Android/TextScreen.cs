@@ -93,7 +93,7 @@ namespace Xamarin.Forms.Platform.Android
                     break;
                 case "notify":
                     var data = words.Select(word => word.Split(new[] { '=' }, 2)).ToDictionary(pair => pair[0], pair => (object)(pair.Length > 1 ? pair[1] : ""));
-                    OnMain(() => { Foreground(false); OneSignalSDK.DotNet.OneSignal.Notifications.Click(data); });
+                    OnMain(() => { Foreground(false); OneSignalSDK.DotNet.OneSignal.Notifications.Click(data.Count == 0 ? null : data); });
                     break;
                 case "answer":
                 case "back":

@@ -163,6 +163,24 @@ namespace DroneAssist.Tests
         });
 
         [Fact]
+        public void SpaceWeatherIsAskedInPointDecimalsWhateverTheCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var data = DroneAssist.Services.SpaceWeatherService.GetSpaceForecastDataAsync(55.7558, 37.6173, 1, 10).Result;
+                var answer = AppSession.WebAnswer("https://dronedata.example:8890/api/SpaceWeather?latitude=55.7558&longitude=37.6173&altitude=1&elevationRadius=10", post: true);
+                Assert.Equal(answer.GetProperty("gpsCount").GetInt32(), data.GpsCount);
+                Assert.Equal(answer.GetProperty("kpIndex").GetArrayLength(), data.KpIndex?.Count);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void WindMapOpensAtMyLocation() => OnConditions(Moscow, (run, screen) =>
         {
             run("tap WindMapButton");

@@ -124,11 +124,15 @@ namespace DroneAssist.Tests
         }
 
         [Fact]
-        public void AnOfferNotificationOpensThePaywallOverTheFirstTab()
+        public void AnOfferNotificationOpensThePaywallOverTheWelcomeOrTheFirstTab()
         {
             var run = AppSession.Start();
             try
             {
+                // A notification without data changes nothing; an offer opens the paywall over the welcome too.
+                Assert.DoesNotContain("[crash]", run("notify") + run("wait 1"));
+                Assert.Contains("== RemoveAdsPage", run("notify offer=1") + run("wait 1"));
+                Assert.Contains("== WelcomePage", run("tap CloseButton"));
                 run("tap CloseButton");
                 Assert.Contains("== RemoveAdsPage", run("notify offer=1") + run("wait 1"));
                 Assert.Contains($"== MainPage > NavigationPage \"{Text("ConditionsText")}\"", run("tap CloseButton"));

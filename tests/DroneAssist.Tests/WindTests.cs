@@ -79,11 +79,11 @@ namespace DroneAssist.Tests
                 Buy(run, "tap " + Text("BuyButton"));
                 int hour = DateTime.Now.Hour;
                 string kmh = Reload(run);
-                // The 10 m column shows the gusts at 10 m of the hourly answer, at the first hour shown.
-                var answer = AppSession.WebAnswer("https://api.open-meteo.com/v1/forecast?latitude=55.7558&longitude=37.6173&hourly=windgusts_10m&timeformat=unixtime&forecast_days=7").GetProperty("hourly");
+                // The 10 m column shows the wind speed at 10 m of the hourly answer (not the gusts), at the first hour shown.
+                var answer = AppSession.WebAnswer("https://api.open-meteo.com/v1/forecast?latitude=55.7558&longitude=37.6173&hourly=windspeed_10m&timeformat=unixtime&forecast_days=7").GetProperty("hourly");
                 long firstHour = new DateTimeOffset(DateTime.Today.AddHours(int.Parse(Hours(kmh).Split(' ')[0]))).ToUnixTimeSeconds();
                 int at = answer.GetProperty("time").EnumerateArray().ToList().FindIndex(time => time.GetInt64() == firstHour);
-                Assert.Equal(answer.GetProperty("windgusts_10m")[at].GetDouble(), FirstSpeed(kmh, "KmPerHour"));
+                Assert.Equal(answer.GetProperty("windspeed_10m")[at].GetDouble(), FirstSpeed(kmh, "KmPerHour"));
                 run("tap TabSettingsPage");
                 run("set SpeedPicker 1");
                 run("set HeightPicker 1");

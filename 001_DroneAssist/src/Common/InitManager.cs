@@ -42,7 +42,7 @@ namespace DroneAssist.Common
             var data = e.Notification.AdditionalData;
 
             ///Section of the handle notification
-            if (data.ContainsKey("offer"))
+            if (data != null && data.ContainsKey("offer"))
             {
                 var push_type = data["offer"];
 
@@ -50,8 +50,8 @@ namespace DroneAssist.Common
                 {
                     await Task.Delay(100);
 
-                    var navPage = (Application.Current.MainPage as MainPage).Children.FirstOrDefault() as NavigationPage;
-                    await navPage.Navigation.PushModalAsync(new RemoveAdsPage());
+                    var navPage = (Application.Current.MainPage as MainPage)?.Children.FirstOrDefault() as NavigationPage;
+                    await (navPage?.Navigation ?? Application.Current.MainPage.Navigation).PushModalAsync(new RemoveAdsPage());
                 });
             }
         }

@@ -50,8 +50,9 @@ namespace DroneAssist.Services
 
                 return JsonConvert.DeserializeObject<List<PlaceInfo>>(await response.Content.ReadAsStringAsync());
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Consts.AnalyticsService.ReportError(e);
                 return null;
             }
         }

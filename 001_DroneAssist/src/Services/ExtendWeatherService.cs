@@ -31,6 +31,7 @@ namespace DroneAssist.Services
             try
             {
                 var response = await httpClient.GetAsync(url);
+                response.EnsureSuccessStatusCode();
 
                 var content = await response.Content.ReadAsStringAsync();
 
@@ -67,7 +68,7 @@ namespace DroneAssist.Services
                     WindDirection80 = hourly.winddirection_80m[i],
                     WindDirection120 = hourly.winddirection_120m[i],
                     WindDirection180 = hourly.winddirection_180m[i],
-                    WindSpeed10 = hourly.windgusts_10m[i],
+                    WindSpeed10 = hourly.windspeed_10m[i],
                     WindSpeed80 = hourly.windspeed_80m[i],
                     WindSpeed120 = hourly.windspeed_120m[i],
                     WindSpeed180 = hourly.windspeed_180m[i],

@@ -22,7 +22,7 @@ namespace DroneAssist.Services
 
         public async Task<ObservableCollection<PlaceInfo>> GetPlacePredictionsAsync(string placePrefix)
         {
-            var ctSource = new CancellationTokenSource(TimeSpan.FromMinutes(2));
+            using var ctSource = new CancellationTokenSource(TimeSpan.FromMinutes(2));
 
             var apiQuery = string.Format(GooglePlacesApiAutoCompletePath, GooglePlacesApiKey, WebUtility.UrlEncode(placePrefix));
 

@@ -65,8 +65,9 @@ namespace DroneAssist.Services
                     return places;
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Consts.AnalyticsService.ReportError(e);
             }
 
             return null;

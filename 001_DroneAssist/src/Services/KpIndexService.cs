@@ -54,11 +54,13 @@ namespace DroneAssist.Services
                 // dates as month/day pairs, e.g. "Mar 05 Mar 06 Mar 07" gives six tokens.
                 List<string> dayNamesAndNumbers = linesList[1].Trim().ToCleanList();
 
-                // Uses the current year, so a forecast crossing into January gets its later dates
-                // in the wrong year; a month value of 0 from MonthToNumber throws here.
+                // Dated in the current year, and a date before the first one (a forecast crossing
+                // into January) in the next; a month value of 0 from MonthToNumber throws here.
                 DateTime dayOneName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[0]), Convert.ToInt16(dayNamesAndNumbers[1]));
                 DateTime dayTwoName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[2]), Convert.ToInt16(dayNamesAndNumbers[3]));
                 DateTime dayThreeName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[4]), Convert.ToInt16(dayNamesAndNumbers[5]));
+                if (dayTwoName < dayOneName) dayTwoName = dayTwoName.AddYears(1);
+                if (dayThreeName < dayOneName) dayThreeName = dayThreeName.AddYears(1);
 
                 int startHours = 0;
                 // Each data row covers a 3-hour block, so startHours goes 0, 3, 6 … 21; the first

@@ -17,9 +17,11 @@ namespace DroneAssist.Services
             {
                 await Browser.OpenAsync(url, BrowserLaunchMode.SystemPreferred);
                 Consts.TrackEvent("Open Link in browser");
+                return true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Consts.AnalyticsService.ReportError(e);
             }
             return false;
         }

@@ -15,7 +15,7 @@ namespace DroneAssist.Services
         {
             try
             {
-                string url = $"{BaseUrl}?latitude={latitude}&longitude={longitude}&altitude={altitude}&elevationRadius={elevationRadius}";
+                string url = FormattableString.Invariant($"{BaseUrl}?latitude={latitude}&longitude={longitude}&altitude={altitude}&elevationRadius={elevationRadius}");
                 var response = await httpClient.PostAsync(url, null);
                 string responseContent = await response.Content.ReadAsStringAsync();
                 return JsonConvert.DeserializeObject<SpaceForecastData>(responseContent);

@@ -48,7 +48,7 @@ namespace DroneAssist.Services
         public async Task<WeatherResponse> GetWeather(string cityName, int days = 0)
         {
             Console.WriteLine("=== CALL GET WEATHER 2 LOAD ===");
-            var url = apiUrl + "forecast.json?key=YOUR_WEATHERAPI_KEY&q=" + cityName + "&"
+            var url = apiUrl + "forecast.json?key=YOUR_WEATHERAPI_KEY&q=" + Uri.EscapeDataString(cityName) + "&"
                 + $"days={days}&" + "lang=" + currentCulture + "&alerts=yes";
 
             var response = await httpClient.GetAsync(url);

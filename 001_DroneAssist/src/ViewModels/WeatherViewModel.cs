@@ -356,7 +356,7 @@ namespace DroneAssist.ViewModels
 				{
 					GeolocationText = placeInfo.Address;
 				}
-				else
+				else if (_location != null)
 				{
 					try
 					{
@@ -420,7 +420,7 @@ namespace DroneAssist.ViewModels
 			double lat = location.Latitude;
 			double lon = location.Longitude;
 			SpaceForecastData spaceForecast = await SpaceWeatherService.GetSpaceForecastDataAsync(lat, lon, location.Altitude ?? 1, PreferencesHelper.ElevationRadius);
-			_geoMagneticList = spaceForecast.KpIndex;
+			_geoMagneticList = spaceForecast?.KpIndex;
 			UpdateSatellitesCount(spaceForecast);
 			UpdateKpInfo();
 			IsSatelliteLoading = false;

@@ -97,11 +97,11 @@ namespace DroneAssist.Views
             }
         }
 
-        private void OnClickUrl(object sender, System.EventArgs e)
+        private async void OnClickUrl(object sender, System.EventArgs e)
         {
             try
             {
-                Browser.OpenAsync(vm.AreaInfo.Url, BrowserLaunchMode.SystemPreferred);
+                await Browser.OpenAsync(vm.AreaInfo.Url, BrowserLaunchMode.SystemPreferred);
             }
             catch (System.Exception ex)
             {

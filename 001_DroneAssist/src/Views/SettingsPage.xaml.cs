@@ -66,8 +66,9 @@ namespace DroneAssist.Views
             {
                 // Email is not supported on this device
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Consts.AnalyticsService.ReportError(ex);
             }
         }
 
