@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using DroneAssist.Common;
 using DroneAssist.Helpers;
+using DroneAssist.Services;
 using Plugin.InAppBilling;
 using Xunit;
 using static System.FormattableString;
@@ -169,7 +170,7 @@ namespace DroneAssist.Tests
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
             {
-                var data = DroneAssist.Services.SpaceWeatherService.GetSpaceForecastDataAsync(55.7558, 37.6173, 1, 10).Result;
+                var data = SpaceWeatherService.GetSpaceForecastDataAsync(55.7558, 37.6173, 1, 10).Result;
                 var answer = AppSession.WebAnswer("https://dronedata.example:8890/api/SpaceWeather?latitude=55.7558&longitude=37.6173&altitude=1&elevationRadius=10", post: true);
                 Assert.Equal(answer.GetProperty("gpsCount").GetInt32(), data.GpsCount);
                 Assert.Equal(answer.GetProperty("kpIndex").GetArrayLength(), data.KpIndex?.Count);
