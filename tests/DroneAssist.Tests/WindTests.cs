@@ -81,9 +81,13 @@ namespace DroneAssist.Tests
                 string kmh = Reload(run);
                 // The 10 m column shows the wind speed at 10 m of the hourly answer (not the gusts), at the first hour shown.
                 var answer = AppSession.WebAnswer("https://api.open-meteo.com/v1/forecast?latitude=55.7558&longitude=37.6173&hourly=windspeed_10m&timeformat=unixtime&forecast_days=7").GetProperty("hourly");
-                long firstHour = new DateTimeOffset(DateTime.Today.AddHours(int.Parse(Hours(kmh).Split(' ')[0]))).ToUnixTimeSeconds();
-                int at = answer.GetProperty("time").EnumerateArray().ToList().FindIndex(time => time.GetInt64() == firstHour);
-                Assert.Equal(answer.GetProperty("windspeed_10m")[at].GetDouble(), FirstSpeed(kmh, "KmPerHour"));
+                double AtFirstHour(string screen)
+                {
+                    long firstHour = new DateTimeOffset(DateTime.Today.AddHours(int.Parse(Hours(screen).Split(' ')[0]))).ToUnixTimeSeconds();
+                    int at = answer.GetProperty("time").EnumerateArray().ToList().FindIndex(time => time.GetInt64() == firstHour);
+                    return answer.GetProperty("windspeed_10m")[at].GetDouble();
+                }
+                Assert.Equal(AtFirstHour(kmh), FirstSpeed(kmh, "KmPerHour"));
                 run("tap TabSettingsPage");
                 run("set SpeedPicker 1");
                 run("set HeightPicker 1");
@@ -93,7 +97,7 @@ namespace DroneAssist.Tests
                 AssertHours(moscow, hour, now => (now, 24));
                 int cells = 4 * Hours(moscow).Split(' ').Length;
                 Assert.Equal(cells, Count(moscow, $@"Label ""[\d.]+ {Text("MilePerHour")}"""));
-                Assert.Equal(Math.Round(FirstSpeed(kmh, "KmPerHour") * 0.62137, 1), FirstSpeed(moscow, "MilePerHour"));
+                Assert.Equal(Math.Round(AtFirstHour(moscow) * 0.62137, 1), FirstSpeed(moscow, "MilePerHour"));
                 Assert.Equal(cells, Count(moscow, @"Image #CompassImage Compass \(turned -90°\)"));
                 Assert.Equal(cells, Count(moscow, @"Image #DirectionImage ArrowUp \(turned -(9\d|[1-3]\d\d|4[0-4]\d)°\)"));
 
@@ -103,9 +107,10 @@ namespace DroneAssist.Tests
                 run("wait 5");
                 run("tap London");
                 run("wait 5");
+                hour = DateTime.Now.Hour;
                 run("tap TabWindPage");
                 string london = run("wait 10");
-                Assert.Equal(Hours(moscow), Hours(london));
+                AssertHours(london, hour, now => (now, 24));
                 Assert.NotEqual(moscow.Substring(moscow.IndexOf("CollectionView")), london.Substring(london.IndexOf("CollectionView")));
             });
         }
