@@ -147,7 +147,8 @@ namespace DroneAssist.Tests
                 Assert.Contains("Label \"591 f.\"", run("back"));
 
                 Environment.SetEnvironmentVariable("DEVICE_LOCATION_PERMISSION", null);
-                string refreshed = run("tap " + Text("RefreshButton")) + run("wait 10");
+                run("tap " + Text("RefreshButton"));
+                string refreshed = run("wait 10");
                 Assert.DoesNotContain(Text("NoGeolocationPermissionMessage"), refreshed);
                 Assert.Contains($" {Text("MetersPerSecond")}\"", refreshed);
             }, permission: "denied");
