@@ -1,20 +1,18 @@
-using System;
 using System.Text;
 
 namespace PolylinerNet
 {
     public class PolylinerBase
     {
-        protected void EncodeNextCoordinate(Int64 coordinate, StringBuilder result)
+        protected void EncodeNextCoordinate(long coordinate, StringBuilder result)
         {
-            coordinate = coordinate < 0 ? ~(coordinate << 1) : coordinate <<= 1;
+            coordinate = coordinate < 0 ? ~(coordinate << 1) : coordinate << 1;
             while (coordinate >= 0x20)
             {
-                char currentChar = (char)((0x20 | (int)(coordinate & 0x1f)) + 63);
-                result.Append(currentChar);
+                result.Append((char)((0x20 | (coordinate & 0x1f)) + 63));
                 coordinate >>= 5;
             }
-            result.Append((char)((int)coordinate + 63));
+            result.Append((char)(coordinate + 63));
         }
 
         protected int DecodeNextCoordinate(string polyline, ref int polylineIndex)
@@ -29,7 +27,7 @@ namespace PolylinerNet
                     currentCharacter = polyline[polylineIndex++] - 63;
                     result |= (currentCharacter & 0x1f) << shift;
                     shift += 5;
-                } while (currentCharacter >= (0x20));
+                } while (currentCharacter >= 0x20);
             }
 
             return (result & 1) == 1 ? ~(result >> 1) : (result >> 1);
