@@ -24,7 +24,7 @@ namespace DroneAssist.Droid.CustomRenderers
             int maxSizePix = 100;
             if (Control != null)
             {
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     Control.SetAutoSizeTextTypeUniformWithConfiguration(sizeStep, maxSizePix, sizeStep, (int)ComplexUnitType.Sp);
                 }

@@ -20,7 +20,7 @@ namespace DroneAssist.Droid.CustomRenderers
             base.OnElementChanged(e);
             if (Control != null)
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 19)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Kitkat)
                 {
                     Control.SetLayerType(Android.Views.LayerType.Hardware, null);
                 }
