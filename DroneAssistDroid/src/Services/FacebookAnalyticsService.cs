@@ -23,9 +23,7 @@ namespace DroneAssist.Droid.Services
 
 		public void ReportRevenue(long price, string currencyCode)
 		{
-			var javaString = price.ToString(CultureInfo.InvariantCulture);
-
-            BigDecimal value = new BigDecimal(javaString);
+            BigDecimal value = new BigDecimal(price.ToString(CultureInfo.InvariantCulture));
 
             logger.LogPurchase(value, Currency.GetInstance(currencyCode));
 		}
