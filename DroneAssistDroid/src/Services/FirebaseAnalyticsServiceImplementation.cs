@@ -8,16 +8,16 @@ namespace DroneAssist.Droid.Services;
 public class FirebaseAnalyticsServiceImplementation : IFirebaseAnalyticsService
 {
 
-    FirebaseAnalytics fa;
+    FirebaseAnalytics firebaseAnalytics;
 
     public FirebaseAnalyticsServiceImplementation()
     {
-        fa = FirebaseAnalytics.GetInstance(Platform.AppContext);
+        firebaseAnalytics = FirebaseAnalytics.GetInstance(Platform.AppContext);
     }
 
     public void TrackEvent(string eventName)
     {
-        fa.LogEvent(eventName, null);
+        firebaseAnalytics.LogEvent(eventName, null);
     }
 
     public void TrackEvent(string eventName, string parameter, object value)
@@ -26,6 +26,6 @@ public class FirebaseAnalyticsServiceImplementation : IFirebaseAnalyticsService
 
         bundle.PutString(parameter, value.ToString());
 
-        fa.LogEvent(eventName, bundle);
+        firebaseAnalytics.LogEvent(eventName, bundle);
     }
 }
