@@ -19,7 +19,7 @@ public static class Utils
             if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.KmInHours)
                 return (double)windSpeed;
             else if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.MilesInHour)
-                return Math.Round((double)(windSpeed * 0.62137), 1);
+                return Math.Round((double)(windSpeed * Consts.KmToMileConversion), 1);
             else if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.MetersInSeconds)
                 return Math.Round((double)(windSpeed * 1000) / 3600, 1); 
             else
