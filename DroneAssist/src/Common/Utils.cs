@@ -41,10 +41,10 @@ public static class Utils
     public static string GetDigitString(string currencyString)
     {
         string str = "";
-        foreach (char num in currencyString)
+        foreach (char c in currencyString)
         {
-            if (char.IsNumber((char)num) || num == ',' || num == '.')
-                str += num.ToString();
+            if (char.IsNumber(c) || c == ',' || c == '.')
+                str += c.ToString();
         }
         return str;
     }
@@ -52,10 +52,10 @@ public static class Utils
     public static string GetNonDigitString(string currencyString)
     {
         string str = "";
-        foreach (char num in currencyString)
+        foreach (char c in currencyString)
         {
-            if (!char.IsNumber((char)num) && num != ',' && num != '.')
-                str += num.ToString();
+            if (!char.IsNumber(c) && c != ',' && c != '.')
+                str += c.ToString();
         }
         return str;
     }
