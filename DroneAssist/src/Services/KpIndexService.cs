@@ -116,34 +116,25 @@ namespace DroneAssist.Services
         /// </summary>
         public static void AddToKpModelList(List<GeoMagneticModel> day1List, List<GeoMagneticModel> day2List, List<GeoMagneticModel> day3List, List<string> data, int startHours, DateTime day1, DateTime day2, DateTime day3)
         {
-            TimeSpan newSpanDayOne = new TimeSpan(startHours, 0, 0);
-            TimeSpan newSpanDayTwo = new TimeSpan(startHours + 1, 0, 0);
-            TimeSpan newSpanDayThree = new TimeSpan(startHours + 2, 0, 0);
+            TimeSpan firstHour = new TimeSpan(startHours, 0, 0);
+            TimeSpan secondHour = new TimeSpan(startHours + 1, 0, 0);
+            TimeSpan thirdHour = new TimeSpan(startHours + 2, 0, 0);
 
             double kpOne = Convert.ToDouble(data[1], System.Globalization.CultureInfo.InvariantCulture);
             double kpTwo = Convert.ToDouble(data[2], System.Globalization.CultureInfo.InvariantCulture);
             double kpThree = Convert.ToDouble(data[3], System.Globalization.CultureInfo.InvariantCulture);
 
-            GeoMagneticModel geoMagneticModelDay1 = new GeoMagneticModel(day1.Date + newSpanDayOne, kpOne);
-            GeoMagneticModel geoMagneticModelDay2 = new GeoMagneticModel(day1.Date + newSpanDayTwo, kpOne);
-            GeoMagneticModel geoMagneticModelDay3 = new GeoMagneticModel(day1.Date + newSpanDayThree, kpOne);
-            day1List.Add(geoMagneticModelDay1);
-            day1List.Add(geoMagneticModelDay2);
-            day1List.Add(geoMagneticModelDay3);
+            day1List.Add(new GeoMagneticModel(day1.Date + firstHour, kpOne));
+            day1List.Add(new GeoMagneticModel(day1.Date + secondHour, kpOne));
+            day1List.Add(new GeoMagneticModel(day1.Date + thirdHour, kpOne));
 
-            GeoMagneticModel geoMagneticModelDay11 = new GeoMagneticModel(day2.Date + newSpanDayOne, kpTwo);
-            GeoMagneticModel geoMagneticModelDay22 = new GeoMagneticModel(day2.Date + newSpanDayTwo, kpTwo);
-            GeoMagneticModel geoMagneticModelDay33 = new GeoMagneticModel(day2.Date + newSpanDayThree, kpTwo);
-            day2List.Add(geoMagneticModelDay11);
-            day2List.Add(geoMagneticModelDay22);
-            day2List.Add(geoMagneticModelDay33);
+            day2List.Add(new GeoMagneticModel(day2.Date + firstHour, kpTwo));
+            day2List.Add(new GeoMagneticModel(day2.Date + secondHour, kpTwo));
+            day2List.Add(new GeoMagneticModel(day2.Date + thirdHour, kpTwo));
 
-            GeoMagneticModel geoMagneticModelDay111 = new GeoMagneticModel(day3.Date + newSpanDayOne, kpThree);
-            GeoMagneticModel geoMagneticModelDay222 = new GeoMagneticModel(day3.Date + newSpanDayTwo, kpThree);
-            GeoMagneticModel geoMagneticModelDay333 = new GeoMagneticModel(day3.Date + newSpanDayThree, kpThree);
-            day3List.Add(geoMagneticModelDay111);
-            day3List.Add(geoMagneticModelDay222);
-            day3List.Add(geoMagneticModelDay333);
+            day3List.Add(new GeoMagneticModel(day3.Date + firstHour, kpThree));
+            day3List.Add(new GeoMagneticModel(day3.Date + secondHour, kpThree));
+            day3List.Add(new GeoMagneticModel(day3.Date + thirdHour, kpThree));
         }
 
         /// <summary>
