@@ -56,11 +56,11 @@ namespace DroneAssist.Services
 
                 // Dated in the current year, and a date before the first one (a forecast crossing
                 // into January) in the next; a month value of 0 from MonthToNumber throws here.
-                DateTime dayOneName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[0]), Convert.ToInt16(dayNamesAndNumbers[1]));
-                DateTime dayTwoName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[2]), Convert.ToInt16(dayNamesAndNumbers[3]));
-                DateTime dayThreeName = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[4]), Convert.ToInt16(dayNamesAndNumbers[5]));
-                if (dayTwoName < dayOneName) dayTwoName = dayTwoName.AddYears(1);
-                if (dayThreeName < dayOneName) dayThreeName = dayThreeName.AddYears(1);
+                DateTime dayOneDate = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[0]), Convert.ToInt16(dayNamesAndNumbers[1]));
+                DateTime dayTwoDate = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[2]), Convert.ToInt16(dayNamesAndNumbers[3]));
+                DateTime dayThreeDate = new DateTime(DateTime.Now.Year, MonthToNumber(dayNamesAndNumbers[4]), Convert.ToInt16(dayNamesAndNumbers[5]));
+                if (dayTwoDate < dayOneDate) dayTwoDate = dayTwoDate.AddYears(1);
+                if (dayThreeDate < dayOneDate) dayThreeDate = dayThreeDate.AddYears(1);
 
                 int startHours = 0;
                 // Each data row covers a 3-hour block, so startHours goes 0, 3, 6 … 21; the first
@@ -74,7 +74,7 @@ namespace DroneAssist.Services
 
                     List<string> kpIndexForecastData = linesList[i].ToCleanList();
                     
-                    AddToKpModelList( dayOne, dayTwo, dayThree, kpIndexForecastData, startHours, dayOneName, dayTwoName, dayThreeName);
+                    AddToKpModelList( dayOne, dayTwo, dayThree, kpIndexForecastData, startHours, dayOneDate, dayTwoDate, dayThreeDate);
                 
                     startHours += 3;
                 }
