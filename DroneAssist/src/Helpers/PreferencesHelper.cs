@@ -21,7 +21,7 @@ namespace DroneAssist.Helpers
 
         public static bool IsAppTrackingRequest
         {
-            get => Device.RuntimePlatform == "Android" ? true : Preferences.Get("IsAppTrackingRequest", false);
+            get => Device.RuntimePlatform == Device.Android ? true : Preferences.Get("IsAppTrackingRequest", false);
             set => Preferences.Set("IsAppTrackingRequest", value);
         }
 
