@@ -3,5 +3,5 @@ namespace DroneAssist.Interfaces;
 public interface IFirebaseAnalyticsService
 {
     void TrackEvent(string eventName);
-    void TrackEvent(string eventName, string parameters, object value);
+    void TrackEvent(string eventName, string paramName, object value);
 }
