@@ -19,7 +19,7 @@ public static class Utils
             if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.KmInHours)
                 return (double)windSpeed;
             else if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.MilesInHour)
-                return Math.Round((double)(windSpeed * 0.62137), 1);
+                return Math.Round((double)(windSpeed * Consts.KmToMileConversion), 1);
             else if (Helpers.PreferencesHelper.SpeedUnits == Enums.SpeedUnits.MetersInSeconds)
                 return Math.Round((double)(windSpeed * 1000) / 3600, 1); 
             else
@@ -41,10 +41,10 @@ public static class Utils
     public static string GetDigitString(string currencyString)
     {
         string str = "";
-        foreach (char num in currencyString)
+        foreach (char c in currencyString)
         {
-            if (char.IsNumber((char)num) || num == ',' || num == '.')
-                str += num.ToString();
+            if (char.IsNumber(c) || c == ',' || c == '.')
+                str += c.ToString();
         }
         return str;
     }
@@ -52,10 +52,10 @@ public static class Utils
     public static string GetNonDigitString(string currencyString)
     {
         string str = "";
-        foreach (char num in currencyString)
+        foreach (char c in currencyString)
         {
-            if (!char.IsNumber((char)num) && num != ',' && num != '.')
-                str += num.ToString();
+            if (!char.IsNumber(c) && c != ',' && c != '.')
+                str += c.ToString();
         }
         return str;
     }
