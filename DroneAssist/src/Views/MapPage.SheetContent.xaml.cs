@@ -5,7 +5,7 @@ namespace DroneAssist.Views
 {
 	public partial class MapPage : global::Xamarin.Forms.ContentPage
 	{
-		private sealed partial class v
+		private sealed partial class SheetContentTemplate
 		{
 			internal MapPage root;
 

@@ -18,7 +18,7 @@ namespace DroneAssist.Views
         public MapPage()
         {
             InitializeComponent();
-            ModalLayout.SheetContentTemplate = new DataTemplate(new v { root = this }.LoadDataTemplate);
+            ModalLayout.SheetContentTemplate = new DataTemplate(new SheetContentTemplate { root = this }.LoadDataTemplate);
 
             vm = new MapViewModel(WeatherMap);
             vm.OnOpenAreaInfo += OnOpenAreaInfo;
