@@ -50,7 +50,7 @@ namespace DroneAssist.CustomControls
 
             if (propertyName == DirectionProperty.PropertyName)
             {
-                DirectionImage.Rotation = (double)Direction;
+                DirectionImage.Rotation = Direction;
             }
             else if (propertyName == NorthDirectionProperty.PropertyName)
             {
