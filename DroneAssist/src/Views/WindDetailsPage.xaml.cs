@@ -66,7 +66,7 @@ namespace DroneAssist.Views
                 Value = Device.Idiom == TargetIdiom.Tablet
                     ? 30d
                     : Device.Idiom == TargetIdiom.Phone
-                        ? (object)Device.GetNamedSize(NamedSize.Small, typeof(Label))
+                        ? Device.GetNamedSize(NamedSize.Small, typeof(Label))
                         : Label.FontSizeProperty.DefaultValue
             });
             labelTitleStyle.Setters.Add(new Setter { Property = Label.FontAttributesProperty, Value = FontAttributes.Bold });
