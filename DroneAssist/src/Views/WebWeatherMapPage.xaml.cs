@@ -25,9 +25,8 @@ namespace DroneAssist.Views
             using (var stream = assembly.GetManifestResourceStream(resourceName))
             using (var reader = new StreamReader(stream))
             {
-                var htmlWebViewSource = new HtmlWebViewSource();
                 html = reader.ReadToEnd();
-                string isoCulture = CultureInfo.CurrentCulture.TwoLetterISOLanguageName.ToString();
+                string isoCulture = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
 
 
                 var permissions = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
