@@ -15,12 +15,12 @@ namespace DroneAssist.Templates
         /// </summary>
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
-            var vm = item as AIMessage;
+            var message = item as AIMessage;
 
-            if (vm == null)
+            if (message == null)
                 return null;
 
-            if (!vm.IsAIMessage)
+            if (!message.IsAIMessage)
             {
                 return UserTemplate;
             }
