@@ -22,7 +22,7 @@ namespace DroneAssist.Views
             AddIcon.IconImageSource = new FontImageSource()
             {
                 FontFamily = "IconsSolidFont",
-                Glyph = "\uf067",
+                Glyph = GlobalStatic.PlusIcon,
                 Size = 20
             };
 
@@ -30,7 +30,7 @@ namespace DroneAssist.Views
             EditIcon.IconImageSource = new FontImageSource()
             {
                 FontFamily = "IconsSolidFont",
-                Glyph = "\uf040",
+                Glyph = GlobalStatic.EditIcon,
                 Size = 20
             };
         }

@@ -14,11 +14,11 @@ namespace DroneAssist.Views
         {
             InitializeComponent();
 
-            TabConditionsPage.IconImageSource = new FontImageSource { Glyph = "\uF763", FontFamily = "IconsSolidFont", Size = TabSize };
-            TabMapPage.IconImageSource = new FontImageSource { Glyph = "\uF5A0", FontFamily = "IconsSolidFont", Size = TabSize };
-            TabSettingsPage.IconImageSource = new FontImageSource { Glyph = "\uF013", FontFamily = "IconsSolidFont", Size = TabSize };
-            TabWindPage.IconImageSource = new FontImageSource { Glyph = "\uF72E", FontFamily = "IconsSolidFont", Size = TabSize };
-            TabShopPage.IconImageSource = new FontImageSource { Glyph = "\uF7D9", FontFamily = "IconsSolidFont", Size = TabSize };
+            TabConditionsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ConditionsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
+            TabMapPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.MapIcon, FontFamily = "IconsSolidFont", Size = TabSize };
+            TabSettingsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.SettingsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
+            TabWindPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.WindIcon, FontFamily = "IconsSolidFont", Size = TabSize };
+            TabShopPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ToolsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
         }
 
         protected override void OnCurrentPageChanged()
