@@ -21,7 +21,7 @@ namespace DroneAssist.Views
 
             AddIcon.IconImageSource = new FontImageSource()
             {
-                FontFamily = "IconsSolidFont",
+                FontFamily = GlobalStatic.SolidIconsFontFamily,
                 Glyph = GlobalStatic.PlusIcon,
                 Size = 20
             };
@@ -29,7 +29,7 @@ namespace DroneAssist.Views
 
             EditIcon.IconImageSource = new FontImageSource()
             {
-                FontFamily = "IconsSolidFont",
+                FontFamily = GlobalStatic.SolidIconsFontFamily,
                 Glyph = GlobalStatic.EditIcon,
                 Size = 20
             };

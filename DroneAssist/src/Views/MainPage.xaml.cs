@@ -14,11 +14,11 @@ namespace DroneAssist.Views
         {
             InitializeComponent();
 
-            TabConditionsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ConditionsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
-            TabMapPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.MapIcon, FontFamily = "IconsSolidFont", Size = TabSize };
-            TabSettingsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.SettingsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
-            TabWindPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.WindIcon, FontFamily = "IconsSolidFont", Size = TabSize };
-            TabShopPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ToolsIcon, FontFamily = "IconsSolidFont", Size = TabSize };
+            TabConditionsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ConditionsIcon, FontFamily = GlobalStatic.SolidIconsFontFamily, Size = TabSize };
+            TabMapPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.MapIcon, FontFamily = GlobalStatic.SolidIconsFontFamily, Size = TabSize };
+            TabSettingsPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.SettingsIcon, FontFamily = GlobalStatic.SolidIconsFontFamily, Size = TabSize };
+            TabWindPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.WindIcon, FontFamily = GlobalStatic.SolidIconsFontFamily, Size = TabSize };
+            TabShopPage.IconImageSource = new FontImageSource { Glyph = GlobalStatic.ToolsIcon, FontFamily = GlobalStatic.SolidIconsFontFamily, Size = TabSize };
         }
 
         protected override void OnCurrentPageChanged()
