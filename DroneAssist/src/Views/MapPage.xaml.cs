@@ -49,7 +49,7 @@ namespace DroneAssist.Views
 
         private async void OpenFilterPage(object sender, System.EventArgs e)
         {
-            if (vm.SelectNfzType == "Drone Forecast - No fly zone")
+            if (vm.SelectNfzType == MapViewModel.DroneAssistNFZ)
                 await Application.Current.MainPage.Navigation.PushModalAsync(new PlaceMarkFilterPage());
         }
 
