@@ -18,7 +18,7 @@ namespace DroneAssist.Views
         public MapPage()
         {
             InitializeComponent();
-            ModalLayout.SheetContentTemplate = new DataTemplate(new v { root = this }.LoadDataTemplate);
+            ModalLayout.SheetContentTemplate = new DataTemplate(new SheetContentTemplate { root = this }.LoadDataTemplate);
 
             vm = new MapViewModel(WeatherMap);
             vm.OnOpenAreaInfo += OnOpenAreaInfo;
@@ -49,7 +49,7 @@ namespace DroneAssist.Views
 
         private async void OpenFilterPage(object sender, System.EventArgs e)
         {
-            if (vm.SelectNfzType == "Drone Forecast - No fly zone")
+            if (vm.SelectNfzType == MapViewModel.DroneAssistNFZ)
                 await Application.Current.MainPage.Navigation.PushModalAsync(new PlaceMarkFilterPage());
         }
 

@@ -21,16 +21,16 @@ namespace DroneAssist.Views
 
             AddIcon.IconImageSource = new FontImageSource()
             {
-                FontFamily = "IconsSolidFont",
-                Glyph = "\uf067",
+                FontFamily = GlobalStatic.SolidIconsFontFamily,
+                Glyph = GlobalStatic.PlusIcon,
                 Size = 20
             };
 
 
             EditIcon.IconImageSource = new FontImageSource()
             {
-                FontFamily = "IconsSolidFont",
-                Glyph = "\uf040",
+                FontFamily = GlobalStatic.SolidIconsFontFamily,
+                Glyph = GlobalStatic.EditIcon,
                 Size = 20
             };
         }
