@@ -21,28 +21,28 @@ namespace DroneAssist.ViewModels
 
         public string CompleteText { get
             {
-                int completeCount = Cheklist.Count(item => item.IsCheck == true);
-                return $"{LocalizeResource.CheckListButtonComplete} {completeCount}/{Cheklist.Count}";
+                int completeCount = Checklist.Count(item => item.IsCheck == true);
+                return $"{LocalizeResource.CheckListButtonComplete} {completeCount}/{Checklist.Count}";
             }
         }
 
         public bool IsCompleteAllItems
         {
-            get { return Cheklist.All(item => item.IsCheck == true); }
+            get { return Checklist.All(item => item.IsCheck == true); }
         }
 
-        private ObservableCollection<CheckListItemModel> _cheklist;
-        public ObservableCollection<CheckListItemModel> Cheklist
+        private ObservableCollection<CheckListItemModel> _checklist;
+        public ObservableCollection<CheckListItemModel> Checklist
         {
-            get { return _cheklist; }
-            set { SetProperty(ref _cheklist, value); }
+            get { return _checklist; }
+            set { SetProperty(ref _checklist, value); }
         }
 
         private CheckListModel DefaultCheckList;
 
         public CheckListViewModel()
         {
-            Cheklist = new ObservableCollection<CheckListItemModel>();
+            Checklist = new ObservableCollection<CheckListItemModel>();
             InitAndLoadCheckList();
 
             MessagingCenter.Subscribe<object>(this, "ChecklistItemUpdateSelected", OnUpdateCheckListItem);
@@ -67,48 +67,48 @@ namespace DroneAssist.ViewModels
         {
             var checklist = await DataService.GetChecklistItems(DefaultCheckList.Id);
 
-            Cheklist = new ObservableCollection<CheckListItemModel>(checklist);
+            Checklist = new ObservableCollection<CheckListItemModel>(checklist);
 
-            Cheklist.CollectionChanged += Cheklist_CollectionChanged;
+            Checklist.CollectionChanged += Checklist_CollectionChanged;
 
             OnPropertyChanged(nameof(CompleteText));
             OnPropertyChanged(nameof(IsCompleteAllItems));
         }
 
-        private void Cheklist_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void Checklist_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             OnPropertyChanged(nameof(CompleteText));
         }
 
         public async Task DeleteItem(CheckListItemModel model)
         {
-            await DataService.UpdateChecklistItemIndexes(Cheklist.ToList());
+            await DataService.UpdateChecklistItemIndexes(Checklist.ToList());
             await DataService.DeleteChecklistItem(model);
             await LoadCheckList();
         }
 
         internal void MoveToUp(CheckListItemModel model)
         {
-            var index = Cheklist.IndexOf(model);
+            var index = Checklist.IndexOf(model);
             if (index > 0)
             {
-                Cheklist.Move(index, index - 1);
+                Checklist.Move(index, index - 1);
             }
         }
 
         internal void MoveToDown(CheckListItemModel model)
         {
-            var index = Cheklist.IndexOf(model);
-            if (index < Cheklist.Count - 1)
+            var index = Checklist.IndexOf(model);
+            if (index < Checklist.Count - 1)
             {
-                Cheklist.Move(index, index + 1);
+                Checklist.Move(index, index + 1);
             }
         }
 
 
         internal async void OnDisappearing()
         {
-            await DataService.UpdateChecklistItemIndexes(Cheklist.ToList());
+            await DataService.UpdateChecklistItemIndexes(Checklist.ToList());
         }
     }
 }
