@@ -306,15 +306,15 @@ namespace DroneAssist.ViewModels
                     continue;
                 if (area.SubAreas != null)
                 {
-                    foreach (var firstArea in area.SubAreas)
+                    foreach (var subArea in area.SubAreas)
                     {
-                        if (firstArea.PolygonPoints == null)
+                        if (subArea.PolygonPoints == null)
                         {
-                            DrawCircle(firstArea, firstArea.color);
+                            DrawCircle(subArea, subArea.color);
                         }
                         else
                         {
-                            DrawPolygon(firstArea.PolygonPoints, firstArea.color, area.AreaId.ToString());
+                            DrawPolygon(subArea.PolygonPoints, subArea.color, area.AreaId.ToString());
                         }
                     }
                 }
@@ -333,25 +333,25 @@ namespace DroneAssist.ViewModels
         }
 
         private void DrawPolygoneCore(string color, string areaId,
-            List<List<double>> firstPolygon)
+            List<List<double>> polygon)
         {
-            var area = Color.FromHex(color);
-            var fill = Color.FromRgba(area.R, area.G, area.B, 0.3);
+            var areaColor = Color.FromHex(color);
+            var fill = Color.FromRgba(areaColor.R, areaColor.G, areaColor.B, 0.3);
             var polygone = new Polygon
             {
-                StrokeColor = area,
+                StrokeColor = areaColor,
                 StrokeWidth = 2,
                 FillColor = fill,
                 IsClickable = true,
                 Tag = areaId
             };
 
-            foreach (var points in firstPolygon)
+            foreach (var point in polygon)
             {
-                var lng = points[1];
-                var lat = points[0];
+                var lat = point[1];
+                var lng = point[0];
 
-                polygone.Positions.Add(new Position(lng, lat));
+                polygone.Positions.Add(new Position(lat, lng));
             }
 
             polygone.Clicked += OnClickPolygone;
@@ -367,16 +367,16 @@ namespace DroneAssist.ViewModels
             OnOpenAreaInfo?.Invoke();
         }
 
-        private void DrawCircle(SubArea firstArea, string color)
+        private void DrawCircle(SubArea subArea, string color)
         {
-            var area = Color.FromHex(color);
-            var fill = Color.FromRgba(area.R, area.G, area.B, 0.3);
+            var areaColor = Color.FromHex(color);
+            var fill = Color.FromRgba(areaColor.R, areaColor.G, areaColor.B, 0.3);
             var circle = new Circle()
             {
-                Center = new Position(firstArea.Lat, firstArea.Lng),
+                Center = new Position(subArea.Lat, subArea.Lng),
                 FillColor = fill,
-                StrokeColor = area,
-                Radius = Distance.FromMeters(firstArea.Radius),
+                StrokeColor = areaColor,
+                Radius = Distance.FromMeters(subArea.Radius),
                 IsClickable = true
             };
             Device.InvokeOnMainThreadAsync(() => { WeatherMap.Circles.Add(circle); });
@@ -536,9 +536,9 @@ namespace DroneAssist.ViewModels
                     IsClickable = true
                 };
 
-                foreach (var points in item)
+                foreach (var point in item)
                 {
-                    polygone.Positions.Add(new Position(points.Latitude, points.Longitude));
+                    polygone.Positions.Add(new Position(point.Latitude, point.Longitude));
                 }
 
                 WeatherMap.Polygons.Add(polygone);
