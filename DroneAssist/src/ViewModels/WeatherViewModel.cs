@@ -59,7 +59,7 @@ namespace DroneAssist.ViewModels
 				if (PreferencesHelper.DistanceUnits == DistanceUnits.Km)
 					return Weather.Visibilty;
 				else
-					return Math.Round(Weather.Visibilty * 0.62137, 1);
+					return Math.Round(Weather.Visibilty * KmToMileConversion, 1);
 			}
 		}
 		public double GustSpeed
