@@ -400,9 +400,9 @@ namespace DroneAssist.ViewModels
 					var weekdays = new List<string> { GlobalStatic.AllWeekDaysSegments[0] };
 					for (int i = 1; i < forecastDays; i++)
 					{
-						int grapDay = i + day;
-						grapDay = grapDay > 7 ? grapDay - 7 : grapDay;
-						weekdays.Add(GlobalStatic.AllWeekDaysSegments[grapDay]);
+						int weekDay = i + day;
+						weekDay = weekDay > 7 ? weekDay - 7 : weekDay;
+						weekdays.Add(GlobalStatic.AllWeekDaysSegments[weekDay]);
 					}
 					WeekDaysCollection = new ObservableCollection<string>(weekdays);
 				}
@@ -432,10 +432,10 @@ namespace DroneAssist.ViewModels
 			{
 				if (_geoMagneticList != null && SelectedDayIndex >= 0 && SelectedDayIndex < _geoMagneticList.Count)
 				{
-					var _geoMagnetic = _geoMagneticList[SelectedDayIndex];
-					if (_geoMagnetic != null && (int)HourSliderValue >= 0 && (int)HourSliderValue < _geoMagnetic.Count)
+					var geoMagnetic = _geoMagneticList[SelectedDayIndex];
+					if (geoMagnetic != null && (int)HourSliderValue >= 0 && (int)HourSliderValue < geoMagnetic.Count)
 					{
-						Weather.KpIndex = _geoMagnetic[(int)HourSliderValue]?.KpIndex ?? 0;
+						Weather.KpIndex = geoMagnetic[(int)HourSliderValue]?.KpIndex ?? 0;
 					}
 				}
 			}
