@@ -184,7 +184,7 @@ namespace DroneAssist.ViewModels
 
                 WeekDaysCollection.Add(GlobalStatic.AllWeekDaysSegments[0]);
 
-                for (int i = 1; i < 5; i++)
+                for (int i = 1; i < DayForShowOnaPage; i++)
                 {
                     int index = i + day;
 
