@@ -22,7 +22,7 @@ namespace DroneAssist.ViewModels
         public AIAssistVM()
         {
             SendMessageCommand = new Command(OnSendMessage);
-            GetWeatherForCurrentLocationCommand = new Command(OnGetCurrentLocation);
+            GetCurrentLocationCommand = new Command(OnGetCurrentLocation);
             MessagesAI.Add(new AIMessage(LocalizeResource.AIWelcomeMessage, true, false));
             MessagingCenter.Subscribe<PlaceInfo>(this, "SelectPlaceForAI", OnSelectPlace);
             OnGetCurrentLocation();
@@ -31,7 +31,7 @@ namespace DroneAssist.ViewModels
         public CollectionView MessageCollectionView { get; set; }
         public ObservableCollection<AIMessage> MessagesAI { get; } = new ObservableCollection<AIMessage>();
         public Command SendMessageCommand { get; }
-        public Command GetWeatherForCurrentLocationCommand { get; }
+        public Command GetCurrentLocationCommand { get; }
 
         public string UserMessage
         {
